@@ -1,0 +1,17 @@
+namespace UiPath.Code.Shared.AaBridgeRequests
+{
+    /// %codeGenIgnore%
+    ///
+    internal class UnregisterAllContainersByClientPidRequest
+    {
+        /// %codeGenIgnore%
+        ///
+        [global::UiPath.CodeGenerator.Annotations.GeneratorSettings.TypeMapping(CodeGenerator.GenLanguage.Cpp, "DWORD")]
+        public int clientPid { get; set; }
+
+        /// %codeGenIgnore%
+        ///
+        [global::UiPath.CodeGenerator.Annotations.GeneratorSettings.TypeMapping(CodeGenerator.GenLanguage.Cpp, "HWND")]
+        public int commWnd { get; set; }
+    }
+}

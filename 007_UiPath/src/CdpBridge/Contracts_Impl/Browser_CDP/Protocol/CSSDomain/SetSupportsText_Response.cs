@@ -1,0 +1,16 @@
+using Newtonsoft.Json.Linq;
+using System.Text.Json.Serialization;
+using UiPath.CdpBridge.Contracts_Impl.Browser_CDP.Protocol.Private;
+using UiPath.CdpBridge.Contracts_Impl.Browser_CDP.Protocol.RuntimeDomain;
+using UiPath.CdpBridge.Contracts_Impl.Browser_CDP.Protocol.PageDomain;
+using UiPath.CdpBridge.Contracts_Impl.Browser_CDP.Protocol.IODomain;
+namespace UiPath.CdpBridge.Contracts_Impl.Browser_CDP.Protocol.CSSDomain
+{
+    /// <Summary>Modifies the expression of a supports at-rule.</Summary>
+    public class SetSupportsText_Response
+    {
+        /// <Summary>The resulting CSS Supports rule.</Summary>
+        [JsonPropertyName("supports")]
+        public CSSSupports Supports { get; set; } = new CSSSupports();
+    }
+}

@@ -1,0 +1,16 @@
+using Newtonsoft.Json.Linq;
+using System.Text.Json.Serialization;
+using UiPath.CdpBridge.Contracts_Impl.Browser_CDP.Protocol.Private;
+using UiPath.CdpBridge.Contracts_Impl.Browser_CDP.Protocol.RuntimeDomain;
+using UiPath.CdpBridge.Contracts_Impl.Browser_CDP.Protocol.PageDomain;
+using UiPath.CdpBridge.Contracts_Impl.Browser_CDP.Protocol.IODomain;
+namespace UiPath.CdpBridge.Contracts_Impl.Browser_CDP.Protocol.CSSDomain
+{
+    /// <Summary>Fired whenever an active document stylesheet is removed.</Summary>
+    public class StyleSheetRemoved_Parameters
+    {
+        /// <Summary>Identifier of the removed stylesheet.</Summary>
+        [JsonPropertyName("styleSheetId")]
+        public string StyleSheetId { get; set; } = "";
+    }
+}

@@ -1,0 +1,21 @@
+using UiPath.Code.Shared.BrowserNative;
+using UiPath.CodeGenerator.Annotations.GeneratorSettings;
+
+namespace UiPath.Code.Shared.BrowserRequests;
+
+/// <summary>
+/// Carries no payload. The attributes mirror the constants.
+/// </summary>
+[CppConstructorValue("Id", ENativeMessage.GetBrowserExtensionId)]
+[CppConstructorValue("MetadataFlags", MetadataFlags.None)]
+[CppConstructorValue("Timeout", 60000UL)]
+internal class GetBrowserExtensionIdRequest : BaseRequest
+{
+    private const ENativeMessage s_Id = ENativeMessage.GetBrowserExtensionId;
+    private const MetadataFlags s_MetadataFlags = MetadataFlags.None;
+    private const ulong s_Timeout = 60000UL;
+
+    public GetBrowserExtensionIdRequest() : base(s_Id, s_MetadataFlags, s_Timeout)
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace UiPath.Code.Shared.RemoteRequests
+{
+    /// <summary>
+    /// Only the inherited HResult reports the outcome.
+    /// </summary>
+    internal class WindowCloseResponse : BaseHResultResponse
+    {
+    }
+}

@@ -1,0 +1,10 @@
+namespace UiPath.Code.Shared.RemoteRequests
+{
+    /// <summary>
+    /// Declares its own HResult because the base response has none.
+    /// </summary>
+    internal class WindowDestroyResponse : BaseRemoteResponse
+    {
+        public long HResult { get; set; }
+    }
+}
