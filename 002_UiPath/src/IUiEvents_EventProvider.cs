@@ -408,7 +408,6 @@ namespace UiPath
         
         public void Dispose()
         {
-            this.Finalize();
             System.GC.SuppressFinalize(this);
         }
     }

@@ -695,5 +695,8 @@ namespace UiPath
         [MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.SafeArray, SafeArraySubType = VarEnum.VT_DISPATCH)]
         UiNode[] GetChildren();
+
+        UiSelectorStrategy strategy { get; }
+        UiVisibilityLevel visibility { get; }
     }
 }

@@ -118,7 +118,6 @@ namespace UiPath
         
         public void Dispose()
         {
-            this.Finalize();
             System.GC.SuppressFinalize(this);
         }
     }

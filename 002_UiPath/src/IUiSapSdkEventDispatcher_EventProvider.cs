@@ -120,7 +120,6 @@ namespace UiPath
         
         public void Dispose()
         {
-            this.Finalize();
             System.GC.SuppressFinalize(this);
         }
     }

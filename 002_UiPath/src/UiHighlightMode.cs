@@ -9,5 +9,10 @@ namespace UiPath
     UI_HIGHLIGHT_CLIPPING = 2,
     UI_HIGHLIGHT_NODE_AND_CLIPPING = 3,
     UI_HIGHLIGHT_PREFER_CLIPPING = 4,
+    ElementAndRegion = UI_HIGHLIGHT_NODE_AND_CLIPPING,
+    /// <summary>
+    /// Blinks the element's border; a bit of its own, after PREFER_CLIPPING.
+    /// </summary>
+    BlinkBorder = 8,
   }
 }

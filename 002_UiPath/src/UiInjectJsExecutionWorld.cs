@@ -7,5 +7,6 @@ namespace UiPath
   {
     ExtensionWorld = 0,
     PageWorld = 1,
+    UI_INJECT_JS_MAIN_WORLD = PageWorld,
   }
 }

@@ -14,6 +14,7 @@ namespace UiPath {
     [global::System.Runtime.InteropServices.ComSourceInterfacesAttribute("UiPath.IUiNodeEvents\0\0")]
     [global::System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(2)))]
     public class UiNodeClass : IUiNode, UiNode, IUiNodeEvents_Event {
+        public virtual extern event IUiNodeEvents_CancelEventHandler Cancel;
         
         // Methods
         [global::System.Runtime.InteropServices.DispIdAttribute(1)]
@@ -760,5 +761,8 @@ namespace UiPath {
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [return: global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.SafeArray, SafeArraySubType=global::System.Runtime.InteropServices.VarEnum.VT_DISPATCH)]
         public virtual extern UiNode[] GetChildren();
+
+        public virtual extern UiSelectorStrategy strategy { get; }
+        public virtual extern UiVisibilityLevel visibility { get; }
     }
 }

@@ -17,6 +17,13 @@ namespace UiPath
 	[ComImport]
 	public class UiSystemClass : IUiSystem, UiSystem, IUiEvents_Event, IUiNodeEvents_Event
 	{
+        public virtual extern event IUiEvents_OnUiMouseEventHandler OnUiMouse;
+        public virtual extern event IUiEvents_OnUiKeyboardEventHandler OnUiKeyboard;
+        public virtual extern event IUiEvents_OnUiElementEventHandler OnUiElement;
+        public virtual extern event IUiEvents_OnUiAttributeEventHandler OnUiAttribute;
+        public virtual extern event IUiEvents_OnSAPSessionAttributeEventHandler OnSAPSessionAttribute;
+        public virtual extern event IUiEvents_OnNativeEventEventHandler OnNativeEvent;
+        public virtual extern event IUiNodeEvents_CancelEventHandler Cancel;
         /// <summary>
         /// Each extern is an InternalCall that the runtime forwards to the COM object. Its DispId
         /// must match the engine's type library, so ids are never renumbered or reused. Ids 16 and
@@ -401,6 +408,8 @@ namespace UiPath
         [DispId(9)]
         [return: MarshalAs(UnmanagedType.Interface)]
         public extern virtual IUiWindow Move([In] int x, [In] int y, [In] int w, [In] int h);
+
+        public extern virtual int hWnd { get; set; }
     }
 
     public enum UiWndState

@@ -380,6 +380,8 @@ namespace UiPath
         [DispId(9)]
         [return: MarshalAs(UnmanagedType.Interface)]
         IUiWindow Move([In] int x, [In] int y, [In] int w, [In] int h);
+
+        int hWnd { get; set; }
     }
 
     /// <summary>

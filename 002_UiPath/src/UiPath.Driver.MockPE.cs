@@ -35,6 +35,7 @@ namespace UiPath
     [TypeLibType(TypeLibTypeFlags.FCanCreate)]
     public class UiBrowserClass : IUiBrowser, UiBrowser, IUiNodeEvents_Event
     {
+        public virtual extern event IUiNodeEvents_CancelEventHandler Cancel;
         /// <summary>
         /// Most browser calls return an IUiBrowser, which lets calls be chained; the returned
         /// reference is a COM object and not a managed copy.
@@ -231,7 +232,7 @@ namespace UiPath
         LoadScript,
         ExecuteScript,
         DetachBrowserExtensionDebugger,
-        ForceDetachBrowserExtensionDebugger,
+        Force_DetachBrowserExtensionDebugger,
     }
 
     /// <summary>
@@ -288,6 +289,20 @@ namespace UiPath
         /// INVALID is last (12), unlike UiBrowserType where Invalid is 0.
         /// </summary>
         UI_BROWSER_NAME_INVALID,
+        // The same browsers under the names that the recorder plugins and the driver library use.
+        InternetExplorer = UI_BROWSER_NAME_IE, UiiExplorer = UI_BROWSER_NAME_IE,
+        Firefox = UI_BROWSER_NAME_FF, UiiFirefox = UI_BROWSER_NAME_FF,
+        GoogleChrome = UI_BROWSER_NAME_CHROME, UiiChrome = UI_BROWSER_NAME_CHROME,
+        MicrosoftEdgeChromium = UI_BROWSER_NAME_CHROMIUM_EDGE, UiiChromiumEdge = UI_BROWSER_NAME_CHROMIUM_EDGE,
+        UiiChromiumBrave = UI_BROWSER_NAME_CHROMIUM_BRAVE, UiiChromiumVivaldi = UI_BROWSER_NAME_CHROMIUM_VIVALDI,
+        MicrosoftEdge = UI_BROWSER_NAME_EDGE, UiiEdge = UI_BROWSER_NAME_EDGE,
+        UiiUiPathMobileBrowser = UI_BROWSER_NAME_UIPATH_MOBILE_BROWSER, UiiCustom = UI_BROWSER_NAME_CUSTOM,
+        UiiCefSharpEmbedded = UI_BROWSER_NAME_CEF_SHARP_EMBEDDED, UiiWebWidgetNative = UI_BROWSER_NAME_WEB_WIDGET_NATIVE,
+        UiiSafari = UI_BROWSER_NAME_SAFARI,
+        /// <summary>
+        /// The legacy Edge new-tab pages have no UI_BROWSER_NAME_* value: they follow INVALID.
+        /// </summary>
+        MicrosoftEdgeLegacyNewTab = 13, MicrosoftEdgeLegacyNewTabNonContent = 14,
     }
 
     /// <summary>

@@ -26,6 +26,9 @@ namespace UiPath
         [DispId(2)]
         [return: MarshalAs(UnmanagedType.SafeArray, SafeArraySubType=VarEnum.VT_BSTR)]
         public virtual extern string[] GetSapSdkLogs();
+
+        public virtual extern UiSapSdkEventType type { get; }
+        public virtual extern UiSapSdkTechnology technology { get; }
     }
     
     public enum UiSapSdkEventType
@@ -33,6 +36,8 @@ namespace UiPath
         UI_SAP_SDK_EVENT_TYPE_INVALID = 0,
         UI_SAP_SDK_EVENT_TYPE_FORWARD_LOGS = 1,
         UI_SAP_SDK_EVENT_TYPE_NOTIFY_ACCESS = 2,
+        ForwardSapSdkLogs = UI_SAP_SDK_EVENT_TYPE_FORWARD_LOGS,
+        NotifyTechnologyAccess = UI_SAP_SDK_EVENT_TYPE_NOTIFY_ACCESS,
     }
     
     public enum UiSapSdkTechnology
@@ -43,6 +48,7 @@ namespace UiPath
         /// </summary>
         UI_SAP_SDK_TECHNOLOGY_INVALID = -1,
         UI_SAP_SDK_TECHNOLOGY_SAPWINGUI = 0,
+        SapGui = UI_SAP_SDK_TECHNOLOGY_SAPWINGUI,
     }
     
     /// <summary>
@@ -284,6 +290,14 @@ namespace UiPath
     [ComImport()]
     public class UiSelectionSessionClass : IUiSelectionSession, UiSelectionSession, IUiSelectionSessionEvents_Event
     {
+        public virtual extern event IUiSelectionSessionEvents_MouseDownEventHandler MouseDown;
+        public virtual extern event IUiSelectionSessionEvents_MouseUpEventHandler MouseUp;
+        public virtual extern event IUiSelectionSessionEvents_MouseMoveEventHandler MouseMove;
+        public virtual extern event IUiSelectionSessionEvents_KeyDownEventHandler KeyDown;
+        public virtual extern event IUiSelectionSessionEvents_KeyUpEventHandler KeyUp;
+        public virtual extern event IUiSelectionSessionEvents_MouseWheelVEventHandler MouseWheelV;
+        public virtual extern event IUiSelectionSessionEvents_MouseWheelHEventHandler MouseWheelH;
+        public virtual extern event IUiSelectionSessionEvents_PreMouseWheelEventHandler PreMouseWheel;
         
         /// <summary>
         /// The flags are bit values (1 and 2), so both task switch keys can be allowed at once by
@@ -370,6 +384,12 @@ namespace UiPath
         /// new strategies go before it.
         /// </summary>
         USS_LAST_VALUE = 7,
+        /// <summary>
+        /// How a node was found (relative to its window, or searched in an element container);
+        /// these follow the strategy range.
+        /// </summary>
+        RelativeToWindow = 8,
+        SearchElementContainer = 9,
     }
     
     [ClassInterface(ClassInterfaceType.None)]

@@ -18,7 +18,7 @@ namespace UiPath
         /// </summary>
         /// <param name="pbCancel">Indicates whether to cancel the operation.</param>
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime), PreserveSig, DispId(1)]
-        void Cancel([Out] out bool pbCancel);
+        void Cancel([In, Out] ref bool pbCancel);
     }
 
     /// <summary>
@@ -291,6 +291,9 @@ namespace UiPath
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime), DispId(2)]
         [return: MarshalAs(UnmanagedType.SafeArray, SafeArraySubType = VarEnum.VT_BSTR)]
         string[] GetSapSdkLogs();
+
+        UiSapSdkEventType type { get; }
+        UiSapSdkTechnology technology { get; }
     }
 
     /// <summary>

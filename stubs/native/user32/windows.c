@@ -1,0 +1,252 @@
+/* Stand-in for the user32.dll window functions CdpBridge calls (007 CdpBridge/Dlls/User32.cs and
+ * BrowserWindowUtils.Init) on Linux, where there are no Win32 windows. It answers from the window
+ * table it holds. Windows come into the table through StandIn_CreateWindow and leave it through
+ * StandIn_DestroyWindow (not Win32 functions: for a run or test that gives windows); ShowWindow and
+ * SetForegroundWindow change their state. The table starts empty: a desktop without windows, so
+ * enumerations find nothing and IsWindow is false. Top-level windows are kept in z-order, topmost
+ * first; SetForegroundWindow raises a window to the top. Strings are UTF-16, as .NET passes them. */
+#include <stdint.h>
+#include <string.h>
+#include <pthread.h>
+
+typedef void *HWND;
+typedef int BOOL;
+typedef BOOL (*WNDENUMPROC)(HWND, intptr_t);
+typedef struct { int32_t left, top, right, bottom; } RECT;
+
+#define MAX_WINDOWS 256
+#define MAX_CLASS 256
+#define GWL_STYLE (-16)
+
+struct window {
+	intptr_t hwnd, parent;
+	uint32_t pid, tid;
+	uint16_t cls[MAX_CLASS];
+	int32_t style;
+	int visible, iconic;
+	RECT rect;
+};
+
+static struct window s_windows[MAX_WINDOWS]; /* in z-order, topmost first */
+static int s_count;
+static intptr_t s_next_hwnd = 0x10010;
+static intptr_t s_foreground;
+static pthread_mutex_t s_lock = PTHREAD_MUTEX_INITIALIZER;
+
+static struct window *find(HWND h)
+{
+	for (int i = 0; i < s_count; i++)
+		if (s_windows[i].hwnd == (intptr_t)h && h)
+			return &s_windows[i];
+	return NULL;
+}
+
+HWND StandIn_CreateWindow(HWND parent, uint32_t pid, const uint16_t *className, int32_t style, BOOL visible,
+	int32_t left, int32_t top, int32_t right, int32_t bottom)
+{
+	HWND h = NULL;
+	pthread_mutex_lock(&s_lock);
+	if (s_count < MAX_WINDOWS) {
+		/* a new window goes on top of the others */
+		memmove(&s_windows[1], &s_windows[0], s_count * sizeof(struct window));
+		struct window *w = &s_windows[0];
+		memset(w, 0, sizeof(*w));
+		w->hwnd = s_next_hwnd;
+		s_next_hwnd += 0x10;
+		w->parent = (intptr_t)parent;
+		w->pid = pid;
+		w->tid = pid;
+		for (int i = 0; className && className[i] && i < MAX_CLASS - 1; i++)
+			w->cls[i] = className[i];
+		w->style = style;
+		w->visible = visible != 0;
+		w->rect = (RECT){ left, top, right, bottom };
+		s_count++;
+		h = (HWND)w->hwnd;
+	}
+	pthread_mutex_unlock(&s_lock);
+	return h;
+}
+
+BOOL StandIn_DestroyWindow(HWND h)
+{
+	pthread_mutex_lock(&s_lock);
+	struct window *w = find(h);
+	if (w) {
+		int i = (int)(w - s_windows);
+		memmove(&s_windows[i], &s_windows[i + 1], (s_count - i - 1) * sizeof(struct window));
+		s_count--;
+		if (s_foreground == (intptr_t)h)
+			s_foreground = 0;
+	}
+	pthread_mutex_unlock(&s_lock);
+	return w != NULL;
+}
+
+static BOOL is_descendant(intptr_t h, intptr_t ancestor)
+{
+	for (struct window *w = find((HWND)h); w && w->parent; w = find((HWND)w->parent))
+		if (w->parent == ancestor)
+			return 1;
+	return 0;
+}
+
+/* The callbacks run outside the lock on a copy of the list, so they may call back in here. */
+static BOOL enumerate(intptr_t parent, WNDENUMPROC proc, intptr_t lParam)
+{
+	intptr_t list[MAX_WINDOWS];
+	int n = 0;
+	pthread_mutex_lock(&s_lock);
+	for (int i = 0; i < s_count; i++)
+		if (parent ? is_descendant(s_windows[i].hwnd, parent) : s_windows[i].parent == 0)
+			list[n++] = s_windows[i].hwnd;
+	pthread_mutex_unlock(&s_lock);
+	for (int i = 0; i < n; i++)
+		if (!proc((HWND)list[i], lParam))
+			break;
+	return 1;
+}
+
+BOOL EnumWindows(WNDENUMPROC proc, intptr_t lParam) { return enumerate(0, proc, lParam); }
+
+BOOL EnumChildWindows(HWND parent, WNDENUMPROC proc, intptr_t lParam)
+{
+	return parent ? enumerate((intptr_t)parent, proc, lParam) : enumerate(0, proc, lParam);
+}
+
+int GetClassNameW(HWND h, uint16_t *buf, int max)
+{
+	int n = 0;
+	pthread_mutex_lock(&s_lock);
+	struct window *w = find(h);
+	if (w && buf && max > 0) {
+		while (w->cls[n] && n < max - 1) {
+			buf[n] = w->cls[n];
+			n++;
+		}
+		buf[n] = 0;
+	}
+	pthread_mutex_unlock(&s_lock);
+	return n;
+}
+
+uint32_t GetWindowThreadProcessId(HWND h, uint32_t *pid)
+{
+	uint32_t tid = 0, p = 0;
+	pthread_mutex_lock(&s_lock);
+	struct window *w = find(h);
+	if (w) {
+		tid = w->tid;
+		p = w->pid;
+	}
+	pthread_mutex_unlock(&s_lock);
+	if (pid)
+		*pid = p;
+	return tid;
+}
+
+int32_t GetWindowLongW(HWND h, int index)
+{
+	int32_t v = 0;
+	pthread_mutex_lock(&s_lock);
+	struct window *w = find(h);
+	if (w && index == GWL_STYLE)
+		v = w->style;
+	pthread_mutex_unlock(&s_lock);
+	return v;
+}
+
+BOOL GetWindowRect(HWND h, RECT *r)
+{
+	pthread_mutex_lock(&s_lock);
+	struct window *w = find(h);
+	if (w && r)
+		*r = w->rect;
+	pthread_mutex_unlock(&s_lock);
+	return w != NULL;
+}
+
+BOOL IsWindow(HWND h)
+{
+	pthread_mutex_lock(&s_lock);
+	BOOL found = find(h) != NULL;
+	pthread_mutex_unlock(&s_lock);
+	return found;
+}
+
+/* Visible when the window and all its ancestors are. */
+BOOL IsWindowVisible(HWND h)
+{
+	BOOL visible = 0;
+	pthread_mutex_lock(&s_lock);
+	struct window *w = find(h);
+	for (visible = w != NULL; w && visible; w = w->parent ? find((HWND)w->parent) : NULL)
+		visible = w->visible;
+	pthread_mutex_unlock(&s_lock);
+	return visible;
+}
+
+BOOL IsIconic(HWND h)
+{
+	pthread_mutex_lock(&s_lock);
+	struct window *w = find(h);
+	BOOL iconic = w && w->iconic;
+	pthread_mutex_unlock(&s_lock);
+	return iconic;
+}
+
+/* Returns whether the window was visible before. */
+BOOL ShowWindow(HWND h, int cmd)
+{
+	BOOL was = 0;
+	pthread_mutex_lock(&s_lock);
+	struct window *w = find(h);
+	if (w) {
+		was = w->visible;
+		switch (cmd) {
+		case 0: /* SW_HIDE */
+			w->visible = 0;
+			break;
+		case 2: case 6: case 7: case 11: /* SW_SHOWMINIMIZED, SW_MINIMIZE, SW_SHOWMINNOACTIVE, SW_FORCEMINIMIZE */
+			w->visible = 1;
+			w->iconic = 1;
+			break;
+		case 1: case 3: case 9: /* SW_SHOWNORMAL, SW_SHOWMAXIMIZED, SW_RESTORE */
+			w->visible = 1;
+			w->iconic = 0;
+			break;
+		default:
+			w->visible = 1;
+			break;
+		}
+	}
+	pthread_mutex_unlock(&s_lock);
+	return was;
+}
+
+HWND GetForegroundWindow(void)
+{
+	pthread_mutex_lock(&s_lock);
+	intptr_t h = s_foreground;
+	pthread_mutex_unlock(&s_lock);
+	return (HWND)h;
+}
+
+/* Makes the top-level window (or the top-level window holding a child) the foreground window and
+ * raises it to the top of the z-order. */
+BOOL SetForegroundWindow(HWND h)
+{
+	pthread_mutex_lock(&s_lock);
+	struct window *w = find(h);
+	while (w && w->parent)
+		w = find((HWND)w->parent);
+	if (w) {
+		struct window top = *w;
+		int i = (int)(w - s_windows);
+		memmove(&s_windows[1], &s_windows[0], i * sizeof(struct window));
+		s_windows[0] = top;
+		s_foreground = top.hwnd;
+	}
+	pthread_mutex_unlock(&s_lock);
+	return w != NULL;
+}
