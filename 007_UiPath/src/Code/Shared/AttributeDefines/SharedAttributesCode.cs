@@ -3,15 +3,12 @@ using JsonIgnore = System.Text.Json.Serialization.JsonIgnoreAttribute;
 using JsonProperty = System.Text.Json.Serialization.JsonPropertyNameAttribute;
 
 using UiPath.CodeGenerator.Annotations.Common;
-using UiPath.CodeGenerator.Annotations.ExtensionApi;
 
 using UiPath.CodeGenerator.Annotations.GeneratorSettings;
 using UiPath.CodeGenerator;
 
 using UiPath.Code.Shared.AttributeDefines;
-using UiPath.Code.Shared.AttributeDefines.SharedMessageDefines;
 
-using ShouldSerialize = UiPath.CodeGenerator.Annotations.GeneratorSettings.ShouldSerializeAttribute;
 using System.Text.Json.Serialization;
 using System.Diagnostics.CodeAnalysis;
 using System.Text.Json;

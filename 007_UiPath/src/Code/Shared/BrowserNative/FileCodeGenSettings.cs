@@ -1,7 +1,6 @@
 using UiPath.Code.Shared.BrowserNative;
 using Newtonsoft.Json;
 using UiPath.CodeGenerator.Annotations.Common;
-using UiPath.CodeGenerator.Annotations.ExtensionApi;
 using UiPath.CodeGenerator.Annotations.GeneratorSettings;
 using UiPath.CodeGenerator;
 using System.Text.Json;

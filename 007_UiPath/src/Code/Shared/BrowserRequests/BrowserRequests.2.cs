@@ -7,7 +7,6 @@ using System.Text.Json.Serialization;
 using System.Collections.Generic;
 using UiPath.Code.Shared.BrowserHtmlElementData;
 using UiPath.Code.Shared.BrowserNative;
-using UiPath.Code.Shared.GenericJsResults;
 using UiPath.Code.Shared.InteropDefines;
 using UiPath.Code.Shared;
 using UiPath.Code.Shared.AttributeDefines;

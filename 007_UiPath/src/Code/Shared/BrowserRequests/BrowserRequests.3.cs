@@ -3,8 +3,8 @@ using System.Collections.Generic;
 
 using System.Text.Json.Serialization;
 
-using UiPath.CodeGenerator.Annotations;
-using InteropDefines = UiPath.Code.Shared.InteropDefines.InteropDefines;
+using UiPath.CodeGenerator.Annotations.GeneratorSettings;
+using UiPath.Code.Shared.InteropDefines;
 
 namespace UiPath.Code.Shared.BrowserRequests;
 
@@ -77,7 +77,7 @@ internal class FindBrowserTabRequest : BaseRequest
     } = 1;
 
     [ JsonPropertyName( "attrMap" ) ]
-    public IReadOnlyDictionary<string, AttributeDefines.AttributeDefines.SelectorAttrValue> AttrMap
+    public IReadOnlyDictionary<string, AttributeDefines.SelectorAttrValue> AttrMap
     {
         get;
         set;
@@ -86,9 +86,9 @@ internal class FindBrowserTabRequest : BaseRequest
     /// <summary>
     /// Uses an empty map rather than null, so "attrMap" serializes as {}.
     /// </summary>
-    public FindBrowserTabRequest() : this( 1, new Dictionary<string, AttributeDefines.AttributeDefines.SelectorAttrValue>() ) { }
+    public FindBrowserTabRequest() : this( 1, new Dictionary<string, AttributeDefines.SelectorAttrValue>() ) { }
 
-    public FindBrowserTabRequest( int index, IReadOnlyDictionary<string, AttributeDefines.AttributeDefines.SelectorAttrValue> attrMap, double? windowId = null ) : 
+    public FindBrowserTabRequest( int index, IReadOnlyDictionary<string, AttributeDefines.SelectorAttrValue> attrMap, double? windowId = null ) : 
                                   base( s_Id, s_MetadataFlags, s_Timeout )
     {
         Index = index;
@@ -125,7 +125,7 @@ internal class FindBrowserTabsRequest : BaseRequest
     private const ulong s_Timeout = 60000; // ms
 
     [ JsonPropertyName( "attrMap" ) ]
-    public IReadOnlyDictionary<string, AttributeDefines.AttributeDefines.SelectorAttrValue> AttrMap
+    public IReadOnlyDictionary<string, AttributeDefines.SelectorAttrValue> AttrMap
     {
         get;
         set;
@@ -149,9 +149,9 @@ internal class FindBrowserTabsRequest : BaseRequest
     /// Defaults are an empty attribute map, maxElems 0 and sorting on.
     /// </summary>
     public FindBrowserTabsRequest() : 
-            this( new Dictionary<string, AttributeDefines.AttributeDefines.SelectorAttrValue>(), 0, true) { }
+            this( new Dictionary<string, AttributeDefines.SelectorAttrValue>(), 0, true) { }
 
-    public FindBrowserTabsRequest( IReadOnlyDictionary<string, AttributeDefines.AttributeDefines.SelectorAttrValue> attrMap, 
+    public FindBrowserTabsRequest( IReadOnlyDictionary<string, AttributeDefines.SelectorAttrValue> attrMap, 
                                    int maxElements, bool useSorting ) :
         base( s_Id, s_MetadataFlags, s_Timeout )
     {

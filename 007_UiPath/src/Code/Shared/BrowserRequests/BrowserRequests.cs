@@ -2,7 +2,6 @@ using UiPath.Code.Shared.AttributeDefines;
 using UiPath.Code.Shared.BrowserDefines;
 using UiPath.Code.Shared.BrowserNative;
 using UiPath.Code.Shared.Common;
-using UiPath.Code.Shared.MonitoringTools;
 using System.Collections.Generic;
 using System.Text.Json.Serialization;
 using UiPath.CodeGenerator;

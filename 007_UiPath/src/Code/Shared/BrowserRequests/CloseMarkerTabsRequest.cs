@@ -1,12 +1,10 @@
 using System;
 using System.Text.Json.Serialization;
 using UiPath.Code.Shared.AttributeDefines;
-using UiPath.Code.Shared.BrowserIPC;
 using UiPath.Code.Shared.BrowserNative;
 
 using UiPath.CodeGenerator.Annotations.GeneratorSettings;
 using TypeMapping = UiPath.CodeGenerator.Annotations.GeneratorSettings.TypeMappingAttribute;
-using UiPath.CodeGenerator.Extensions;
 
 
 namespace UiPath.Code.Shared.BrowserRequests

@@ -2,9 +2,9 @@ using System.Collections.Generic;
 
 using System.Text.Json.Serialization;
 
-using UiPath.CodeGenerator.Annotations;
+using UiPath.CodeGenerator.Annotations.GeneratorSettings;
 using UiPath.Code.Shared.InteropDefines;
-using CommonDefines = UiPath.Code.Shared.CommonDefines.CommonDefines;
+using UiPath.Code.Shared.CommonDefines;
 
 namespace UiPath.Code.Shared.BrowserRequests;
 

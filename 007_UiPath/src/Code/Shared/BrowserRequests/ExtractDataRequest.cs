@@ -1,7 +1,6 @@
 using System.Text.Json.Serialization;
 using UiPath.Code.Shared.BrowserNative;
 using UiPath.CodeGenerator.Annotations.GeneratorSettings;
-using UiPath.Code.Shared.Responses;
 
 #nullable enable
 

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Text.Json.Serialization;
 using UiPath.Code.Shared.BrowserNative;
 using UiPath.CodeGenerator.Annotations.GeneratorSettings;
-using UiPath.Code.Shared.Responses;
 
 #nullable enable
 

@@ -5,10 +5,7 @@ using System.Collections.Generic;
 
 using UiPath.CodeGenerator.Annotations.GeneratorSettings;
 using TypeMapping = UiPath.CodeGenerator.Annotations.GeneratorSettings.TypeMappingAttribute;
-using UiPath.Code.Shared.ComTypes;
-using UiPath.CodeGenerator.Extensions;
 
-using UiPath.Code.Shared.BrowserIPC;
 using System;
 
 namespace UiPath.Code.Shared.BrowserRequests

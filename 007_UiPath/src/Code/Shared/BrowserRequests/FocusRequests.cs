@@ -1,7 +1,7 @@
 using System.Text.Json.Serialization;
-using InteropDefines = UiPath.Code.Shared.InteropDefines.InteropDefines;
+using UiPath.Code.Shared.InteropDefines;
 
-using UiPath.CodeGenerator.Annotations;
+using UiPath.CodeGenerator.Annotations.GeneratorSettings;
 
 namespace UiPath.Code.Shared.BrowserRequests;
 

@@ -1,6 +1,6 @@
 using System.Text.Json.Serialization;
 
-using UiPath.CodeGenerator.Annotations;
+using UiPath.CodeGenerator.Annotations.GeneratorSettings;
 
 namespace UiPath.Code.Shared.BrowserRequests;
 
@@ -36,7 +36,7 @@ internal class FromPointRequest : RequestWithBrowserWindowPosition
     }
 
     [ JsonPropertyName( "elementPurpose" )]
-    public InteropDefines.InteropDefines.ElementPurpose ElementPurpose
+    public InteropDefines.ElementPurpose ElementPurpose
     {
         get;
         set;
@@ -45,9 +45,9 @@ internal class FromPointRequest : RequestWithBrowserWindowPosition
     /// <summary>
     /// Default probe is point (0, 0) with the default element purpose.
     /// </summary>
-    public FromPointRequest() : this( 0, 0, InteropDefines.InteropDefines.ElementPurpose.UI_PURPOSE_DEFAULT) {}
+    public FromPointRequest() : this( 0, 0, InteropDefines.ElementPurpose.UI_PURPOSE_DEFAULT) {}
     
-    public FromPointRequest( int screenX, int screenY, InteropDefines.InteropDefines.ElementPurpose purpose ) : 
+    public FromPointRequest( int screenX, int screenY, InteropDefines.ElementPurpose purpose ) : 
         base( s_Id, s_MetadataFlags, s_Timeout )
     {
         ScreenX = screenX;

@@ -1,7 +1,6 @@
 using System.Runtime.InteropServices;
 using System.Text.Json;
 using System.Text.Json.Serialization;
-using ProtoArray;
 using UiPath.Code.Shared.BrowserNative;
 using UiPath.Code.Shared.BrowserRequests;
 

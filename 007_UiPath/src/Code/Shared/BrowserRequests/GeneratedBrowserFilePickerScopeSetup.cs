@@ -1,7 +1,6 @@
 using System.Runtime.InteropServices;
 using System.Text.Json;
 using System.Text.Json.Serialization;
-using ProtoArray;
 using UiPath.CodeGenerator.Annotations.GeneratorSettings;
 
 namespace UiPath.Code.Shared.BrowserRequests

@@ -1,6 +1,5 @@
 using System.Text.Json;
 using System.Text.Json.Serialization;
-using ProtoArray;
 using UiPath.Code.Shared.BrowserNative;
 using UiPath.Code.Shared.InteropDefines;
 using UiPath.Code.Shared.BrowserRequests;

@@ -1,9 +1,9 @@
 using System.Collections.Generic;
 
 using System.Text.Json.Serialization;
-using InteropDefines = UiPath.Code.Shared.InteropDefines.InteropDefines;
+using UiPath.Code.Shared.InteropDefines;
 
-using UiPath.CodeGenerator.Annotations;
+using UiPath.CodeGenerator.Annotations.GeneratorSettings;
 
 namespace UiPath.Code.Shared.BrowserRequests;
 
@@ -21,7 +21,7 @@ internal class GetAllHtmlAttributesRequest : BaseRequest
     /// </summary>
     [ JsonPropertyName( "attributeRestrictionMode" )]
     [ TypeMapping( UiPath.CodeGenerator.GenLanguage.TypeScript_Old, "number" ) ]
-    public CommonDefines.CommonDefines.AttrListRestrictionMode AttributeRestrictionMode
+    public CommonDefines.AttrListRestrictionMode AttributeRestrictionMode
     {
         get;
         set;

@@ -1,7 +1,7 @@
 using System.Collections.Immutable;
 using System.Text.Json.Serialization;
 
-using UiPath.CodeGenerator.Annotations;
+using UiPath.CodeGenerator.Annotations.GeneratorSettings;
 
 namespace UiPath.Code.Shared.BrowserRequests;
 

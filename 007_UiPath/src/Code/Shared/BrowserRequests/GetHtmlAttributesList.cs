@@ -1,8 +1,8 @@
 using System.Collections.Generic;
 
 using System.Text.Json.Serialization;
-using InteropDefines = UiPath.Code.Shared.InteropDefines.InteropDefines;
-using UiPath.CodeGenerator.Annotations;
+using UiPath.Code.Shared.InteropDefines;
+using UiPath.CodeGenerator.Annotations.GeneratorSettings;
 
 namespace UiPath.Code.Shared.BrowserRequests;
 

@@ -2,7 +2,6 @@ using System;
 using System.Text.Json.Serialization;
 using UiPath.Code.Shared.CommonDefines;
 using UiPath.CodeGenerator.Annotations.GeneratorSettings;
-using UiPath.CodeGenerator.Annotations.GeneratorSettings.TypeMappings;
 
 namespace UiPath.Code.Shared.BrowserRequests;
 

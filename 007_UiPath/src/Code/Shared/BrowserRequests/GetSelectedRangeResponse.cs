@@ -1,6 +1,5 @@
 using System.Text.Json.Serialization;
 using UiPath.CodeGenerator.Annotations.GeneratorSettings;
-using UiPath.HTML.HtmlEngine.Constants;
 
 namespace UiPath.Code.Shared.BrowserRequests;
 

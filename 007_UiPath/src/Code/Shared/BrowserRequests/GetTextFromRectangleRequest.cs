@@ -1,10 +1,9 @@
 using System.Text.Json.Serialization;
+using UiPath.Driver.Shared.DomDefines;
 using UiPath.Code.Shared.BrowserNative;
 using UiPath.CodeGenerator.Annotations.GeneratorSettings;
 using UiPath.CodeGenerator;
 using UiPath.Code.Shared.CommonDefines;
-using UiPath.Code.Shared.Responses;
-using CdpBridge.Runner;
 
 #pragma warning disable CS8618, CS8625, CS8600, CS8603
 

@@ -1,11 +1,11 @@
 using System.Collections.Generic;
+using UiPath.Driver.Shared.DomDefines;
 using System.Runtime.InteropServices;
 using System.Text.Json;
 using System.Text.Json.Serialization;
 using UiPath.Code.Shared.BrowserNative;
 using UiPath.CodeGenerator;
 using UiPath.CodeGenerator.Annotations.GeneratorSettings;
-using UiPath.Code.Shared.Responses;
 using UiPath.Code.Shared.CommonDefines;
 
 #pragma warning disable CS8618, CS8603, CS8625, CS8600, CS1591

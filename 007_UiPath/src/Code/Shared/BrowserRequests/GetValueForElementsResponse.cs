@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Text.Json.Serialization;
 using UiPath.Code.Shared.BrowserNative;
-using UiPath.Code.Shared.Responses;
 using UiPath.CodeGenerator.Annotations.GeneratorSettings;
 
 #nullable enable

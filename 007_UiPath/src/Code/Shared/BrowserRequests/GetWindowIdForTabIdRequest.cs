@@ -4,9 +4,7 @@ using UiPath.Code.Shared.BrowserNative;
 
 using UiPath.CodeGenerator.Annotations.GeneratorSettings;
 using TypeMapping = UiPath.CodeGenerator.Annotations.GeneratorSettings.TypeMappingAttribute;
-using UiPath.CodeGenerator.Extensions;
 using System;
-using UiPath.Code.Shared.BrowserIPC;
 
 
 namespace UiPath.Code.Shared.BrowserRequests

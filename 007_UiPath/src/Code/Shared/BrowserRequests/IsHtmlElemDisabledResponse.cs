@@ -1,6 +1,5 @@
 using System.Text.Json.Serialization;
 using UiPath.Code.Shared.BrowserNative;
-using UiPath.Code.Shared.Responses;
 
 #nullable enable
 

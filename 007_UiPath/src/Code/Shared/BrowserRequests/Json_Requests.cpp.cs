@@ -97,7 +97,7 @@ namespace UiPath.Code.Shared.BrowserRequests
         /// caller must fill it in before use.
         /// </summary>
         public TargetFrameId() : this(UiPath.Code.Shared.BrowserRequests.FrameIdType.IndexInParent, default(global::System.Nullable<int>), default(UiPath.Code.Shared.BrowserRequests.HtmlElementIdData), default(global::System.Nullable<double>)) {}
-        public TargetFrameId(UiPath.Code.Shared.BrowserRequests.FrameIdType identificationType, System.Nullable<int> childFrameIndexInParent, UiPath.Code.Shared.BrowserRequests.HtmlElementIdData frameHtmlId, System.Nullable<double> frameId) : base()
+        public TargetFrameId(UiPath.Code.Shared.BrowserRequests.FrameIdType identificationType, System.Nullable<int> childFrameIndexInParent, UiPath.Code.Shared.BrowserRequests.HtmlElementIdData frameHtmlId = null, System.Nullable<double> frameId = null) : base()
         {
             this.IdentificationType = identificationType;
             this.ChildFrameIndexInParent = childFrameIndexInParent;

@@ -7,11 +7,8 @@ using UiPath.Code.Shared.BrowserHtmlElementData;
 
 using UiPath.CodeGenerator;
 using UiPath.CodeGenerator.Annotations.GeneratorSettings;
-using TypeMapping = UiPath.CodeGenerator.Annotations.GeneratorSettings.TypeMappingAttribute;
-using UiPath.CodeGenerator.Extensions;
 
 
-using UiPath.Code.Shared.BrowserIPC;
 
 namespace UiPath.Code.Shared.BrowserRequests
 {

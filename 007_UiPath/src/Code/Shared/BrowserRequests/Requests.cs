@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using UiPath.Driver.Shared.DomDefines;
 using System.Text.Json.Serialization;
 using UiPath.Code.Shared.BrowserNative;
 using UiPath.Code.Shared.CommonDefines;

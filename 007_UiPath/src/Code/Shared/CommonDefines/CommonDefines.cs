@@ -1,4 +1,3 @@
-using UiPath.Shared.Driver;
 using UiPath.CodeGenerator.Annotations.GeneratorSettings;
 using System;
 

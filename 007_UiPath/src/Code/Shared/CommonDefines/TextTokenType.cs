@@ -1,6 +1,5 @@
 using UiPath.CodeGenerator.Annotations.GeneratorSettings;
 using UiPath.Code.Shared.Common;
-using UiPath.Shared.Driver;
 
 namespace UiPath.Code.Shared.CommonDefines;
 

@@ -1,4 +1,5 @@
 using UiPath.Code.Shared.Common;
+using CppAliases = UiPath.Code.Shared.Common.CppAliases;
 using UiPath.Code.Shared.CommonDefines;
 using UiPath.Code.Shared.InteropDefines;
 using UiPath.CodeGenerator.Annotations.GeneratorSettings;
