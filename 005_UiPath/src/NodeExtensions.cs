@@ -1,6 +1,5 @@
 using System.Threading.Tasks;
 using UiPath.Driver.Shared;
-using UiPath.Driver.Shared.Cache;
 
 namespace UiPath
 {
@@ -169,7 +168,7 @@ namespace UiPath
         }
 
         public static Task<string> InjectAndRunJSAsync(this UiNode @this, string jsCode, string inputParameter,
-            UiInjectJsExecutionWorld world = UiInjectJsExecutionWorld.UI)
+            UiInjectJsExecutionWorld world = UiInjectJsExecutionWorld.UI_INJECT_JS_MAIN_WORLD)
         {
             return FromResult(@this.InjectAndRunJS(jsCode, inputParameter, world));
         }
