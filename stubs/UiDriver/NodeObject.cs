@@ -11,12 +11,15 @@ public sealed class TaskMiningOptions : UiTaskMiningOptions
     public IUiTaskMiningFilters? filters { get; set; }
 }
 
+/// <summary>The driver's node object: its class interface and its async interface (005's IUiNodeAsync).</summary>
+public interface DriverNode : UiNode, IUiNodeAsync;
+
 internal sealed class NodeObject(UiFactory factory, UiElement? element) : DriverObject
 {
     private const int E_UINODE_SYNTAX = unchecked((int)0x80040213);
     private static readonly JsonSerializerOptions Json = new() { Encoder = System.Text.Encodings.Web.JavaScriptEncoder.UnsafeRelaxedJsonEscaping };
 
-    public UiNode Proxy => ProxyAs<UiNode>();
+    public UiNode Proxy => ProxyAs<DriverNode>();
 
     internal UiElement? Element => element;
 
@@ -125,6 +128,14 @@ internal sealed class NodeObject(UiFactory factory, UiElement? element) : Driver
     public UiNode Click(UiClickProperties clickProperties) => SetFocus();
 
     /// <summary>Typed text lands at the end of the element's text.</summary>
+    /// <summary>A SAP GUI virtual key goes to the focused element; the stand-in keeps the last one sent as "sapVKey".</summary>
+    public Task<UiNode> SendSapVKeyAsync(int vKey) => Task.Run(() =>
+    {
+        SetFocus();
+        E.Attributes["sapVKey"] = vKey;
+        return Proxy;
+    });
+
     public UiNode WriteText(string text, UiInputMethod inputMethod, bool useDeadChars)
     {
         SetFocus();

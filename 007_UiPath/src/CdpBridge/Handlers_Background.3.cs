@@ -2,6 +2,8 @@ using UiPath.CdpBridge.Contracts.Browser;
 using UiPath.CdpBridge.Tools;
 using UiPath.Code.Shared.BrowserRequests;
 using UiPath.Code.Shared.NativeHostRequests;
+using GetActiveTabIdRequest = UiPath.Code.Shared.NativeHostRequests.GetActiveTabIdRequest;
+using GetActiveTabIdResponse = UiPath.Code.Shared.NativeHostRequests.GetActiveTabIdResponse;
 using UiPath.CdpBridge.Utils;
 using static UiPath.CdpBridge.Services;
 using static UiPath.CdpBridge.Tools.LogUtils;
@@ -34,7 +36,7 @@ namespace UiPath.CdpBridge
 
             // The tab id is a JSON string wrapping the page ID, the same shape StartBrowser
             // returns in TabCustomId.
-            var tabCustomId = Json.ObjectToString(new HtmlElementIdData(Id: page.ID));
+            var tabCustomId = Json.ObjectToString(new HtmlElementIdData(tabId: page.ID));
             var response = new GetActiveTabIdResponse
             {
                 Data = new GetActiveTabResponse

@@ -55,14 +55,14 @@ namespace UiPath.CdpBridge
             using var cancellationToken = new CancellationTokenSource(timeout);
 
             var startBrowserOptions = new StartBrowserOptions(request.BrowserType, request.BrowserExePath, request.UserDataDir, request.ExtraArgs, request.Incognito, false);
-            var browser = IBrowserStarter.GetBrowserInstance();
+            var browser = Services.IBrowserStarter.GetBrowserInstance();
             // Pages open before the start are recorded so the first page not in this set is taken
             // as the new tab.
             IPage[] existingPages = browser != null ? (await browser.GetAllPages()) : new IPage[0];
 
             try
             {
-                var startRes = await IBrowserStarter.Start(startBrowserOptions, cancellationToken.Token);
+                var startRes = await Services.IBrowserStarter.Start(startBrowserOptions, cancellationToken.Token);
                 if(startRes.RetCode != StartBrowserRetCode.Success)
                 {
                     res.RetCode = startRes.RetCode;
@@ -114,7 +114,7 @@ namespace UiPath.CdpBridge
             }
 
             res.RetCode = StartBrowserRetCode.Success;
-            res.TabCustomId = Json.ObjectToString(new HtmlElementIdData(Id: newPage.ID));
+            res.TabCustomId = Json.ObjectToString(new HtmlElementIdData(tabId: newPage.ID));
             res.BrowserPID = browser.BrowserProcessID;
             Log.Info($"B.StartBrowser: pid {browser.BrowserProcessID}, tab-custom-id {res.TabCustomId}, browser-pid {res.BrowserPID}");
             return res;

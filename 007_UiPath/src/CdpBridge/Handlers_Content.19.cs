@@ -4,6 +4,7 @@ using UiPath.CdpBridge.Contracts.RequestDispatcher;
 using UiPath.CdpBridge.Tools;
 using UiPath.CdpBridge.Utils;
 
+using UiPath.Driver.Logging.Shared;
 using Log = UiPath.Driver.Logging.Shared.Log;
 
 namespace UiPath.CdpBridge;

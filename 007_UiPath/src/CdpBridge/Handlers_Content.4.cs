@@ -37,7 +37,7 @@ internal partial class Handlers_Content
                 Log.Info($"C.FindBrowserTabs: - [{++i}] matched tab id {page.ID} with score {tabMatchResp.MatchingScore.ObjectToString()}");
 
                 var customId = new HtmlElementIdData(page.ID).ObjectToString();
-                var r = new WebCtrlSearchResult(customId, tabMatchResp.MatchingScore);
+                var r = new WebCtrlSearchResult { CustomId = customId, MatchScore = tabMatchResp.MatchingScore };
 
                 results.Add(r);
             };

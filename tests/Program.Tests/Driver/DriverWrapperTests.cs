@@ -36,6 +36,7 @@ public class DriverWrapperTests : IDisposable
         Assert.Equal(2, await window.GetChildrenCountAsync());
         Assert.True(await (await window.GetFocusAsync()).GetNode().IsEqualAsync(edit));
         Assert.Equal($"<ctrl name='User' />", await edit.GetRelativeSelectorAsync(window));
+        Assert.Same(edit, await edit.SendSapVKeyAsync(0));
     }
 
     [Fact]

@@ -30,6 +30,24 @@ internal static class BrowserWindowUtils
 	private static NativePutInForegroundDelegate NativePutInForeground { get; set; }= (_) => -1;
 	private static IntPtr FgHelperDllHandle { get; set; } = IntPtr.Zero;
 
+	/// <summary>
+	/// Binds the foreground helper to user32's SetForegroundWindow. When that cannot be bound the
+	/// no-op default stays, so the start goes on.
+	/// </summary>
+	public static void Init()
+	{
+		try
+		{
+			FgHelperDllHandle = NativeLibrary.Load("user32.dll", typeof(BrowserWindowUtils).Assembly, null);
+			var putInForeground = NativeLibrary.GetExport(FgHelperDllHandle, "SetForegroundWindow");
+			NativePutInForeground = Marshal.GetDelegateForFunctionPointer<NativePutInForegroundDelegate>(putInForeground);
+		}
+		catch (Exception e)
+		{
+			Log.Error($"BrowserWindowUtils.Init: no foreground helper: {e.Message}");
+		}
+	}
+
 	public static void PutWindowInForeground(IntPtr hwnd)
 	{
 		if ( hwnd == IntPtr.Zero )

@@ -20,7 +20,7 @@ internal static class Json
 //////////////////////////////////////////////////////////////////
 // default methods used for serializing, deserializing data on the pipe
 
-	public static string ObjectToString<T>([DisallowNull]T obj)
+	public static string ObjectToString<T>([DisallowNull] this T obj)
 	{
 		try
 		{
@@ -34,7 +34,7 @@ internal static class Json
 		}
 	}
 
-	public static T? StringToObject<T>(string json) where T: class
+	public static T? StringToObject<T>(this string json) where T: class
 	{
 		try
 		{
@@ -67,7 +67,7 @@ internal static class Json
 		}
 	}
 
-	public static T? JObjectToObject<T>(JObject? j) where T: class
+	public static T? JObjectToObject<T>(this JObject? j) where T: class
 	{
 		if ( j == null )
 			return null;

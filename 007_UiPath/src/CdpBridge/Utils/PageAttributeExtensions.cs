@@ -103,7 +103,7 @@ internal static class PageAttributeExtensions
 	/// <summary>
 	/// elementIds that are really tabs still have the Tab ID parsed correctly on this side
 	/// </summary>
-	public static void ExtractTabIds(IEnumerable<string?> customIds, out List<int> tabIds, out bool allIdsRepresentTabs)
+	public static void ExtractTabIds(this IEnumerable<string?> customIds, out List<int> tabIds, out bool allIdsRepresentTabs)
 	{
 		tabIds = new List<int>();
 		allIdsRepresentTabs = true;

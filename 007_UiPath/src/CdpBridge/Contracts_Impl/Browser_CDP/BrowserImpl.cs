@@ -177,7 +177,7 @@ class BrowserImpl : BrowserWrapper, IBrowser
         var cdpOptions =
             new Protocol.StartBrowserOptions(
                 options.BrowserType, options.BrowserExePath, options.UserDataDir, options.ExtraArgs,
-                connectTimeoutMiliseconds: 5 * 60 * 1000,
+                DefaultSessionTimeoutMs: 5 * 60 * 1000,
                 options.Incognito,
                 options.Headless
                 );
@@ -186,7 +186,7 @@ class BrowserImpl : BrowserWrapper, IBrowser
 
         try
         {
-            var sr = await BrowserProcessStarter.StartChrome(cdpOptions, ctx: session => new SessionWrapper(session), cancellationToken);
+            var sr = await BrowserProcessStarter.StartChrome(cdpOptions, companionCreator: session => new SessionWrapper(session), cancellationToken);
             // A non-success code from the starter is passed through unchanged. The catch below
             // maps any exception to Failed.
             if (sr.RetCode != StartBrowserRetCode.Success)
@@ -217,7 +217,7 @@ class BrowserImpl : BrowserWrapper, IBrowser
         var cdpOptions =
             new Protocol.StartBrowserOptions(
                 options.BrowserType, options.BrowserExePath, options.UserDataDir, options.ExtraArgs,
-                connectTimeoutMiliseconds: 5 * 60 * 1000,
+                DefaultSessionTimeoutMs: 5 * 60 * 1000,
                 options.Incognito,
                 options.Headless
             );
@@ -275,7 +275,7 @@ class BrowserImpl : BrowserWrapper, IBrowser
     public async Task Close()
     {
         // Browser.close() -- Protocol method
-        _ = await BrowserSession.Browser.Close();
+        await BrowserSession.Browser.Close();
         IsClosed = true;
     }
 
@@ -387,7 +387,7 @@ class BrowserImpl : BrowserWrapper, IBrowser
             }
         };
 
-        await WindowMapper.Recompute(allUpToDatePages, onAssocEvent: mapper);
+        await WindowMapper.Recompute(allUpToDatePages, OnSuccesAssociation: mapper);
 
         return result;
     }
@@ -428,11 +428,11 @@ class BrowserImpl : BrowserWrapper, IBrowser
 
         return
             new PagePositionalData(
-                KX: wRect.Left,
-                KY: wRect.Top,
-                OffX: cRect.Left - wRect.Left,
-                OffY: cRect.Top - wRect.Top,
-                Zoom: 1.0);
+                WindowLeft: wRect.Left,
+                WindowTop: wRect.Top,
+                PageRenderOfsX: cRect.Left - wRect.Left,
+                PageRenderOfsY: cRect.Top - wRect.Top,
+                PageZoom: 1.0);
     }
 
     Func<IPage, Task>? _onNewPage;

@@ -21,7 +21,7 @@ namespace UiPath.CdpBridge.Contracts_Impl.Browser_CDP
         {
             switch (options.BrowserType)
             {
-                case UiPath.Code.Shared.BrowserDefines.BrowserType.Edge:
+                case UiPath.Code.Shared.BrowserDefines.BrowserType.ChromiumEdge:
                 case UiPath.Code.Shared.BrowserDefines.BrowserType.Chrome:
                     return await StartInternal(options, cancellationToken);
                 default:

@@ -229,8 +229,8 @@ namespace UiPath.CdpBridge.Contracts_Impl.Browser_CDP
             // "-7".
             int nr = Interlocked.Increment(ref s_attributeIdx);
             string keyNameInWindow = BrowserDriverCode.VersionedString("data-uipath-devtools-id") + "-" + nr;
-            int frameId = elemId.FrameId;
-            int tabId = elemId.TabId;
+            int frameId = (int)elemId.FrameId;
+            int tabId = (int)elemId.TabId;
 
             var req = new Devtools_SetElementAttributeRequest(tabId, frameId, timeoutMili, DevtoolsCommand.PutElementWithIdInKey, keyNameInWindow, fullCustomId);
 
@@ -408,7 +408,7 @@ namespace UiPath.CdpBridge.Contracts_Impl.Browser_CDP
             }
             // Returns null when no child says yes within the timeout (default 5000 ms). This
             // covers frames with no children and frames where every check failed.
-            if (await foundFrameTask.Task.WaitToComplete(timeoutMili ?? DefaultTimeoutForJsExecution) == WaitResult.Done)
+            if (await foundFrameTask.Task.WaitToComplete(timeoutMili ?? DefaultTimeoutForJsExecution) == WaitResult.Finished)
             {
                 FrameImpl frame = await foundFrameTask.Task;
                 LogUtils.LogExtra($"Found child frame {frame.ID} in parent frame {this.ID} at index {idx}");
@@ -454,7 +454,7 @@ namespace UiPath.CdpBridge.Contracts_Impl.Browser_CDP
         
         private async Task<bool> SetChildFrameNativeId(TargetFrameId childFrameId, int nativeframeId, uint? timeout)
         {
-            var setNativeIdRequestResult = await CallBrowserDriver<SetChildFrameNativeIdRequest, SetChildFrameNativeIdResponse>
+            var setNativeIdRequestResult = await this.CallBrowserDriver<SetChildFrameNativeIdRequest, SetChildFrameNativeIdResponse>
                 (new SetChildFrameNativeIdRequest(ContainingPage.ID, ID, childFrameId, nativeframeId, timeout)
             );
             bool success = setNativeIdRequestResult.IsSuccessWithResponse() && setNativeIdRequestResult.Response.IsSuccess();

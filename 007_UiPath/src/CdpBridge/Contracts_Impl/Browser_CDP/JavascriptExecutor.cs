@@ -3,6 +3,7 @@ using Newtonsoft.Json.Linq;
 using UiPath.CdpBridge.Contracts.Browser;
 using UiPath.CdpBridge.Contracts_Impl.Browser_CDP;
 using UiPath.CdpBridge.Contracts_Impl.Browser_CDP.Protocol;
+using RuntimeDomain = UiPath.CdpBridge.Contracts_Impl.Browser_CDP.Protocol.RuntimeDomain;
 using UiPath.CdpBridge.Tools;
 using UiPath.Driver.Logging.Shared;
 
@@ -32,11 +33,9 @@ internal class JavascriptExecutor
 
     public async Task<CallBrowserDriverResult<JToken>> ExecuteFunction(string jsFunctionCodeWithNoArgs, uint? timeoutMs)
     {
-        // Specify an empty argument in options (as the 2nd parameter),
-        // such that the function is invoked without arguments (if the
-        // JS function uses args, actually it will crash).
-        return await ExecuteFunction(jsFunctionCodeWithNoArgs, new SendOptions(timeoutMs,
-            emptyArgArray: true));
+        // No arguments are sent, so the function is invoked without
+        // arguments (if the JS function uses args, actually it will crash).
+        return await ExecuteFunction(jsFunctionCodeWithNoArgs, new SendOptions(timeoutMs));
     }
 
     public async Task<CallBrowserDriverResult<JToken>> ExecuteFunction(
@@ -61,7 +60,7 @@ internal class JavascriptExecutor
             // and a rejected promise comes back as ExceptionDetails.
             var result = await _session.Runtime.CallFunctionOn(
                 functionDeclaration: jsFunctionCodeWithNoArgs,
-                executionContextId: context.UniqueId,
+                uniqueContextId: context.UniqueId,
                 awaitPromise: true,
                 sendOptions: sendOptions);
 
@@ -105,7 +104,7 @@ internal class JavascriptExecutor
             // a promise comes back as an object and not as its settled value.
             var result = await _session.Runtime.Evaluate(
                 expression: jsCode,
-                executionContextId: context.UniqueId,
+                uniqueContextId: context.UniqueId,
                 awaitPromise: false,
                 userGesture: false,
                 sendOptions: sendOptions);
@@ -137,7 +136,7 @@ internal class JavascriptExecutor
         TaskCompletionSource<RuntimeDomain.ExecutionContextDescription> completion;
         // Each world has its own completion source on the frame data, and any world other than the
         // default one waits on the UiPath context.
-        if (_world == ExecutionWorld.DefaultWorld) // main world
+        if (_world == ExecutionWorld.Default) // main world
         {
             completion = _frameData.DefaultExecutionContext_CompletionSource;
         }
@@ -149,7 +148,7 @@ internal class JavascriptExecutor
         // The completion source is only read and never reset here, so once a context has been set,
         // later calls return it at once.
         var result = await completion.Task.WaitToComplete(timeoutMs);
-        if (result == Tools.TaskExtensions.WaitResult.Completed)
+        if (result == Tools.TaskExtensions.WaitResult.Finished)
         {
             // The task is already complete, so this await does not block; it unwraps the value, or
             // rethrows if the source was faulted or cancelled.

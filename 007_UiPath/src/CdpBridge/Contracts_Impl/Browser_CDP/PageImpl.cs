@@ -31,10 +31,10 @@ internal class PageImpl : IPage
         ID = id;
         DevtoolsID = MainFrameData.Session.AttachedTarget.TargetId;
         _mainFrame = new FrameImpl(
-            document: this,
+            containingPage: this,
             parentFrame: null,
-            perFrameData: data.InitialPerFrameData,
-            frameId: 0);
+            frameData: data.InitialPerFrameData,
+            id: 0);
 
         MainFrameData.FrameTreeChanged += On_FrameTreeChanged;
 
@@ -156,7 +156,7 @@ internal class PageImpl : IPage
         // This reads _mainFrame without the lock, unlike MainFrameImpl.
         var result = await _mainFrame.DefaultWorld.ExecuteFunction(
             "() => document.visibilityState == 'visible'",
-            new Protocol.SendOptions(emptyArgArray: true) { TimeoutMs = 1000 });
+            new Protocol.SendOptions() { TimeoutMs = 1000 });
         // Any failure, timeout or non-boolean reply counts as not visible.
         return result.IsSuccessWithResponse() &&
             result.Response?.Type == Newtonsoft.Json.Linq.JTokenType.Boolean &&

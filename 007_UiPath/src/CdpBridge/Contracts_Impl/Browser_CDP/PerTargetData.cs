@@ -392,8 +392,8 @@ namespace UiPath.CdpBridge.Contracts_Impl.Browser_CDP
             // for fresh contexts instead of using ones the browser has discarded.
             foreach (var framesKV in this.FramesDictionary)
             {
-                _ = framesKV.Value.Reset_DefaultExecutionContextCompletionSource(null);
-                _ = framesKV.Value.Reset_UiPathExecutionContextCompletionSource(null);
+                framesKV.Value.Reset_DefaultExecutionContextCompletionSource(null);
+                framesKV.Value.Reset_UiPathExecutionContextCompletionSource(null);
             }
         }
 

@@ -8,12 +8,12 @@ internal static class ConcurrentDictionaryExtensions
     /// The value is always run through updater, even for a key that did not exist: GetOrAdd creates
     /// it first, so AddOrUpdate then takes the update path. Not atomic between the two calls.
     /// </summary>
-    public static void AlwaysUpdate<K, V>(this ConcurrentDictionary<K, V> dict, K key,
+    public static V AlwaysUpdate<K, V>(this ConcurrentDictionary<K, V> dict, K key,
         Func<K, V> creator,
         Func<K, V, V> updater)
     {
         dict.GetOrAdd(key, creator);            // create value into the dictionary
-        dict.AddOrUpdate(key, creator, updater);
+        return dict.AddOrUpdate(key, creator, updater);
     }
 
     public static void DeleteIf<K, V>(this ConcurrentDictionary<K, V> dict, Func<K,V,bool> predicate)

@@ -1,5 +1,3 @@
-using UiPath.CdpBridge.Contracts_Impl.Browser_CDP.Protocol.Network;
-using UiPath.CdpBridge.Contracts_Impl.Browser_CDP.Protocol.Page;
 using UiPath.CdpBridge.Contracts_Impl.Browser_CDP.Protocol.Private;
 using System.Text.Json.Serialization;
 using System.Collections.Generic;

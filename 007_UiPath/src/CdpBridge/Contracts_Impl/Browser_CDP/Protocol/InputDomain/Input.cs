@@ -1,4 +1,3 @@
-using System = global::System;
 using Collections_Generic = global::System.Collections.Generic;
 using System_Linq = global::System.Linq;
 using System_Text_Json_Serialization = global::System.Text.Json.Serialization;

@@ -1,6 +1,5 @@
 using System.Text.Json.Serialization;
 using UiPath.CdpBridge.Contracts_Impl.Browser_CDP.Protocol.Private;
-using UiPath.CdpBridge.Contracts_Impl.Browser_CDP.Protocol.Page;
 
 namespace UiPath.CdpBridge.Contracts_Impl.Browser_CDP.Protocol.NetworkDomain
 {

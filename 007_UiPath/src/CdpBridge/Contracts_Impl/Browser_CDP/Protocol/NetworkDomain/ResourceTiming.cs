@@ -1,7 +1,6 @@
 using System;
 using System.Text.Json.Serialization;
 using UiPath.CdpBridge.Contracts_Impl.Browser_CDP.Protocol.Private;
-using UiPath.CdpBridge.Contracts_Impl.Browser_CDP.Protocol.Page;
 
 namespace UiPath.CdpBridge.Contracts_Impl.Browser_CDP.Protocol.NetworkDomain
 {

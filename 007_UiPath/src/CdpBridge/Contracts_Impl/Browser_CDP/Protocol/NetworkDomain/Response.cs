@@ -2,7 +2,6 @@ using Newtonsoft.Json.Linq;
 using System;
 using System.Linq;
 using System.Text.Json.Serialization;
-using UiPath.CdpBridge.Contracts_Impl.Browser_CDP.Protocol.Page;
 using UiPath.CdpBridge.Contracts_Impl.Browser_CDP.Protocol.Private;
 
 namespace UiPath.CdpBridge.Contracts_Impl.Browser_CDP.Protocol.NetworkDomain

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text.Json.Serialization;
 using UiPath.CdpBridge.Contracts_Impl.Browser_CDP.Protocol.Private;
-using UiPath.CdpBridge.Contracts_Impl.Browser_CDP.Protocol.Page;
 
 namespace UiPath.CdpBridge.Contracts_Impl.Browser_CDP.Protocol.NetworkDomain
 {

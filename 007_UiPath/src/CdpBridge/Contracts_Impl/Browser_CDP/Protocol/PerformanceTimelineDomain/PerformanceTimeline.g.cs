@@ -27,7 +27,7 @@ namespace UiPath.CdpBridge.Contracts_Impl.Browser_CDP.Protocol.PerformanceTimeli
             SendOptions sendOptions = null)
         {
             var jObj1 = new JObject();
-            jObj1.Add("eventTypes", ((object)eventTypes).Adapt<System.Collections.Generic.List<string>>());
+            jObj1.Add("eventTypes", PJson.Adapt(eventTypes));
             await Session.Send("PerformanceTimeline.enable", jObj1, sendOptions);
         }
         

@@ -1,6 +1,6 @@
 using System.Diagnostics;
 
-using UiPath.CdpBridge.Services;
+using static UiPath.CdpBridge.Services;
 
 namespace UiPath.CdpBridge.Contracts_Impl.Browser_CDP.Protocol.Private;
 

@@ -13,6 +13,7 @@ using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Threading;
 using System.Threading.Tasks;
+using TaskExtensions = UiPath.CdpBridge.Tools.TaskExtensions;
 
 /// <summary>
 /// One CDP session. The empty id marks the browser-level session, whose commands are sent without a
@@ -72,7 +73,7 @@ internal class CdpSession : ISessionEx {
 
 		try {
 			var targetContract = new Target (this);
-			var attachToTarget_Response = await targetContract.AttachToTarget (targetId, true, new SendOptions (TimeoutMs: timeoutMs, ThrowIfSessionClosed: true));
+			var attachToTarget_Response = await targetContract.AttachToTarget (targetId, true, new SendOptions (timeoutMs: timeoutMs, throwIfSessionClosed: true));
 			if ( attachToTarget_Response != null ) {
 				// Null if the socket has no session registered under the returned id.
 				session = _socket.GetSessionBySessionId (attachToTarget_Response.SessionId);

@@ -143,6 +143,6 @@ internal class CdpWebSocket : AbstractTextWebSocket {
 	public override void OnClose () {
 		// Losing the browser connection shuts the whole app down. Task.Run keeps the shutdown work
 		// off the reading loop.
-		Task.Run (Services.Services.SignalAppShutdown);
+		Task.Run (Services.SignalAppShutdown);
 	}
 }

@@ -1,6 +1,5 @@
 using System.Diagnostics;
 using UiPath.Code.Shared.BrowserDefines;
-using UiPath.Code.Shared.NativeHostDefines;
 using UiPath.Code.Shared.NativeHostRequests;
 using UiPath.Driver.Logging.Shared;
 

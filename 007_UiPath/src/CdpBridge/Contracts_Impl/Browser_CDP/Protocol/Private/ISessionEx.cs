@@ -3,7 +3,6 @@ namespace UiPath.CdpBridge.Contracts_Impl.Browser_CDP.Protocol.Private
     using Newtonsoft.Json.Linq;
 
     using UiPath.CdpBridge.Contracts_Impl;
-    using UiPath.CdpBridge.Contracts_Impl.Browser_CDP.UIProtocol;
     
 
     /// <summary>

@@ -20,25 +20,25 @@ internal static class PJson
     
     private static readonly JsonSerializer DefaultSerializer = JsonSerializer.Create(SystemTextJsonToNewtonsoftJsonSettings);
 
-    public static bool Adapt(bool b) => b;
+    public static bool Adapt(this bool b) => b;
     
-    public static double Adapt(double d) => d;
+    public static double Adapt(this double d) => d;
     
-    public static int Adapt(int i) => i;
+    public static int Adapt(this int i) => i;
     
-    public static string Adapt(string s) => s;
+    public static string Adapt(this string s) => s;
 
-    public static JObject Adapt(JObject jobj) => jobj;
+    public static JObject Adapt(this JObject jobj) => jobj;
 
-    public static JToken Adapt(JToken jobj) => jobj;
+    public static JToken Adapt(this JToken jobj) => jobj;
     
-    public static JValue Adapt(JValue jobj) => jobj;
+    public static JValue Adapt(this JValue jobj) => jobj;
     
     /// <summary>
     /// Goes through DefaultSerializer, so [JsonPropertyName] names apply and null properties are
     /// omitted.
     /// </summary>
-    public static JToken Adapt<T>(T obj) where T : class => JToken.FromObject(obj, DefaultSerializer);
+    public static JToken Adapt<T>(this T obj) where T : class => JToken.FromObject(obj, DefaultSerializer);
 
     public static string ObjectToString(object obj)
     {
@@ -50,7 +50,7 @@ internal static class PJson
         return JsonConvert.SerializeObject(obj, SystemTextJsonToNewtonsoftJsonSettings);
     }
 
-    public static T StringToObject<T>(string json) where T : class
+    public static T StringToObject<T>(this string json) where T : class
     {
         var rez = JsonConvert.DeserializeObject<T>(json, SystemTextJsonToNewtonsoftJsonSettings);
         if (rez is null)
@@ -64,7 +64,7 @@ internal static class PJson
     /// Returns null both for null input and for a failed conversion, so callers cannot tell the two
     /// apart.
     /// </summary>
-    public static T? TryJObjectToObject<T>(JObject? j) where T : class
+    public static T? TryJObjectToObject<T>(this JObject? j) where T : class
     {
         if (j is null) return null;
         try
@@ -81,7 +81,7 @@ internal static class PJson
     /// Returns null when the property is missing or not a JSON string, including when it holds JSON
     /// null; no type conversion is attempted.
     /// </summary>
-    public static string? GetString(JObject jobj, string property)
+    public static string? GetString(this JObject jobj, string property)
     {
         if (jobj.TryGetValue(property, out var v) && v != null && v.Type == JTokenType.String)
         {

@@ -5,8 +5,6 @@ using Newtonsoft.Json.Linq;
 
 namespace UiPath.CdpBridge.Contracts_Impl.Browser_CDP.Protocol.RuntimeDomain
 {
-    using Types_gen;
-    using Types_gen.RuntimeDomain;
     using Protocol.Private;
 
     /// <summary>

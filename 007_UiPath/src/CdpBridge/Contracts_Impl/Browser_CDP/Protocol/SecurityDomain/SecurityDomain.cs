@@ -4,10 +4,7 @@ using System.Threading.Tasks;
 using System.Collections.Generic;
 using Newtonsoft.Json.Linq;
 using UiPath.CdpBridge.Contracts_Impl.Browser_CDP.Protocol.RuntimeDomain;
-using UiPath.CdpBridge.Contracts_Impl.Browser_CDP.Protocol.Input;
 using UiPath.CdpBridge.Contracts_Impl.Browser_CDP.Protocol.Private;
-using UiPath.CdpBridge.Contracts_Impl.Browser_CDP.Protocol.RemoteExecution;
-using UiPath.CdpBridge.Contracts_Impl.ContractDefinition;
 
 
 

@@ -360,7 +360,7 @@ namespace UiPath.CdpBridge.Contracts_Impl.Browser_CDP.Protocol.TargetDomain {
         /// from a subscriber's handler is routed to EventExceptionEncountered instead of reaching
         /// the session.
         /// </summary>
-        private void EventDispatcher(global::UiPath.CdpBridge.Contracts_Impl.Browser_CDP.Protocol.Private.ISession session, string name, Newtonsoft.Json.Linq.JObject json)
+        private void EventDispatcher(global::UiPath.CdpBridge.Contracts_Impl.Browser_CDP.Protocol.ISession session, string name, Newtonsoft.Json.Linq.JObject json)
         {
             // Guards against names from other domains, so only "Target."-prefixed events reach the
             // typed dispatch below.
@@ -384,7 +384,7 @@ namespace UiPath.CdpBridge.Contracts_Impl.Browser_CDP.Protocol.TargetDomain {
         /// that matches none of them falls through to UnknownEventEncountered along with its raw
         /// JSON.
         /// </summary>
-        private void EventDispatcher_Impl(global::UiPath.CdpBridge.Contracts_Impl.Browser_CDP.Protocol.Private.ISession session, string name, Newtonsoft.Json.Linq.JObject json)
+        private void EventDispatcher_Impl(global::UiPath.CdpBridge.Contracts_Impl.Browser_CDP.Protocol.ISession session, string name, Newtonsoft.Json.Linq.JObject json)
         {
             if ("Target.attachedToTarget" == name) {
                 // A payload that maps to null raises no event at all, and the unknown-event

@@ -1,0 +1,66 @@
+using System.Diagnostics;
+using System.IO.Pipes;
+using System.Text;
+
+namespace Program.Tests.CdpBridge;
+
+/// <summary>
+/// A CdpBridge started as a user starts it (dotnet CdpBridge.dll NAME), and the tests' client: one
+/// JSON request per connection, framed as both ends of the pipe frame it (4-byte little-endian
+/// length, then UTF-8).
+/// </summary>
+public sealed class CdpBridgeProcess : IDisposable
+{
+    public Process Process { get; }
+    public string PipeName { get; }
+
+    public CdpBridgeProcess()
+    {
+        var prefix = $"UiPathCdpBridge.{Random.Shared.Next(100000, 999999)}.Chrome.";
+        Process = Start(prefix);
+        PipeName = prefix + Process.Id;
+        if (!SpinWait.SpinUntil(() => File.Exists("/tmp/" + PipeName), 20000))
+            throw new TimeoutException("CdpBridge did not create its pipe " + PipeName);
+    }
+
+    public static Process Start(params string[] args) =>
+        Process.Start(new ProcessStartInfo("dotnet", [CdpBridgeDll(), .. args]))!;
+
+    /// <summary>CdpBridge's build output beside the tests' (artifacts layout, else bin layout).</summary>
+    static string CdpBridgeDll()
+    {
+        var here = AppContext.BaseDirectory.TrimEnd('/');
+        string[] candidates =
+        [
+            Path.GetFullPath(Path.Combine(here, "../../CdpBridge", Path.GetFileName(here), "CdpBridge.dll")),
+            Path.GetFullPath(Path.Combine(here, "../../../../../007_UiPath/bin", Path.GetFileName(Path.GetDirectoryName(here))!, Path.GetFileName(here), "CdpBridge.dll")),
+        ];
+        return candidates.FirstOrDefault(File.Exists) ?? throw new FileNotFoundException("CdpBridge.dll not built", candidates[0]);
+    }
+
+    /// <summary>The reply, or "" when CdpBridge closes the connection without one.</summary>
+    public string Send(string json)
+    {
+        using var pipe = new NamedPipeClientStream(".", "/tmp/" + PipeName, PipeDirection.InOut);
+        pipe.Connect(5000);
+        var bytes = Encoding.UTF8.GetBytes(json);
+        pipe.Write([.. BitConverter.GetBytes(bytes.Length), .. bytes]);
+        var header = new byte[4];
+        if (pipe.ReadAtLeast(header, 4, throwOnEndOfStream: false) < 4)
+            return "";
+        var reply = new byte[BitConverter.ToInt32(header)];
+        pipe.ReadExactly(reply);
+        return Encoding.UTF8.GetString(reply);
+    }
+
+    public void Dispose()
+    {
+        if (!Process.HasExited)
+        {
+            Process.Kill(entireProcessTree: true);
+            Process.WaitForExit();
+            File.Delete("/tmp/" + PipeName); // a killed server leaves its socket file
+        }
+        Process.Dispose();
+    }
+}
