@@ -195,7 +195,7 @@ namespace UiPath.WebAppDotNetHook
                 }
             }
 
-            return allFrames.Select(f => Browser.CefSharp.FrameCefSharp.Create(this, f))
+            return allFrames.Select(f => (Browser.IFrame)Browser.CefSharp.FrameCefSharp.Create(this, f))
                             .ToList();
         }
 

@@ -1,7 +1,6 @@
 using Newtonsoft.Json;
 using System.Drawing;
 using UiPath.Code.Shared.BrowserRequests;
-using UiPath.Common.Geometry;
 
 namespace UiPath.WebAppDotNetHook
 {

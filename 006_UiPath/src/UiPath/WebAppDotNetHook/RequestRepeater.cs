@@ -151,7 +151,7 @@ namespace UiPath.WebAppDotNetHook
                     // the child it came from, so the parent can tell which child sent it.
                     if (forward?.Data?.ForwardType == CrossFrameForwardType.ToParentFrame)
                     {
-                        targetFrameId = new TargetFrameId(FrameIdType.RequestResultFrameId, null, null, currentFrame.DriverFrameId);
+                        targetFrameId = new TargetFrameId(FrameIdType.NativeFrameId, null, null, currentFrame.DriverFrameId);
                     }
 
                     var downstreamRequest = GetCrossFrameRequest(response, targetFrameId, sourceFrameId);

@@ -94,7 +94,7 @@ namespace UiPath.WebAppDotNetHook
         public Task<RequestResult<IsBrowserTabActiveResponse>> OnIsBrowserTabActive(HandlerWithBrowserArgs<IsBrowserTabActiveRequest> args)
         {
             return Task.FromResult(new RequestResult<IsBrowserTabActiveResponse>(
-                new IsBrowserTabActiveResponse(args.Browser.IsActive() ? RequestRetCode.TrueResult : RequestRetCode.FalseResult)
+                new IsBrowserTabActiveResponse(args.Browser.IsActive() ? RequestRetCode.Success : RequestRetCode.Fail)
                 )
             );
         }
@@ -106,7 +106,7 @@ namespace UiPath.WebAppDotNetHook
         public async Task<RequestResult<IsTabContentAccessibleResponse>> OnIsTabContentAccessible(HandlerWithBrowserArgs<IsTabContentAccessibleRequest> args)
         {
             var result = await args.Browser.ExecuteScript("");
-            RequestRetCode retCode = result.Status == RequestResultCode.Success ? RequestRetCode.TrueResult : RequestRetCode.FalseResult;
+            RequestRetCode retCode = result.Status == RequestResultCode.Success ? RequestRetCode.Success : RequestRetCode.Fail;
             IsTabContentAccessibleResponse response = new IsTabContentAccessibleResponse(true, retCode);
             return new RequestResult<IsTabContentAccessibleResponse>(response);
         }

@@ -1,6 +1,7 @@
 using System.Reflection;
 using System.Text.Json.Serialization;  // to avoid different attribute for each serializer used throughout code
 
+#if !SYSTEM_TEXT_JSON_PACKAGE
 namespace System.Text.Json.Serialization
 {
     // not supported by CefSharp, only JSON.NET (needed for serializing scripts for embedded browser through json and Newtonsoft)
@@ -13,6 +14,7 @@ namespace System.Text.Json.Serialization
         }
     }
 }
+#endif
 
 namespace WebAppDotNetHook.SystemTextJsonCompatibility
 {
