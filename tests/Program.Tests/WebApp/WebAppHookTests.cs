@@ -11,16 +11,18 @@ namespace Program.Tests.WebApp;
 internal static class WebAppExampleHost
 {
     private static readonly ConcurrentDictionary<string, Lazy<(int ExitCode, string Output)>> s_Runs = new();
+    private static readonly object s_OneAtATime = new();
 
     public static (int ExitCode, string Output) Run(string mode) =>
-        s_Runs.GetOrAdd(mode, m => new Lazy<(int, string)>(() => Start(m))).Value;
+        s_Runs.GetOrAdd(mode, m => new Lazy<(int, string)>(() => { lock (s_OneAtATime) return Start(m); })).Value;
 
     private static (int, string) Start(string mode)
     {
         var exe = typeof(WebAppExampleHost).Assembly.GetCustomAttributes<AssemblyMetadataAttribute>()
             .Single(a => a.Key == "WebAppExampleExe").Value!;
         Assert.True(File.Exists(exe), $"example host not built: {exe}");
-        var start = new ProcessStartInfo("xvfb-run", $"-a mono \"{exe}\" {mode}")
+        // xvfb-run -a takes the first free display from -n on; a random start keeps parallel runs apart.
+        var start = new ProcessStartInfo("xvfb-run", $"-a -n {Random.Shared.Next(100, 900)} mono \"{exe}\" {mode}")
         {
             RedirectStandardOutput = true,
             RedirectStandardError = true,
@@ -79,9 +81,11 @@ public class WebAppNativeJobsTests
     [Fact]
     public void ActiveFocusAndAccessibility()
     {
-        Assert.Contains("\"retCode\":2", Line("orders active")); // TrueResult
-        Assert.Contains("help focused: True", WebAppExampleHost.Run("jobs").Output);
-        Assert.Contains("\"isAccessible\":true,\"retCode\":2", Line("orders content accessible"));
+        var output = WebAppExampleHost.Run("jobs").Output;
+        Assert.Contains("orders active retCode: Success", output);
+        Assert.Contains("help focused: True", output);
+        Assert.Contains("\"isAccessible\":true", Line("orders content accessible"));
+        Assert.Contains("orders content accessible retCode: Success", output);
     }
 
     [Fact]
