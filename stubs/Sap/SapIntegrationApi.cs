@@ -1,4 +1,4 @@
-// Stand-in for the host APIs that Studio (design time) and Robot (run time) hand to
+// Stand-in for the host APIs that the design-time and run-time hosts hand to
 // UiPath.SAP.SapConnectivitySdkBridge.SetSapIntegrationOn. A host implements them; only the
 // members the bridge reads are declared.
 using System;
@@ -18,7 +18,7 @@ namespace UiPath.SAP
         string ProcessName { get; }
         string ProjectId { get; }
         string ProcessKey { get; }
-        /// <summary>Who started the job, e.g. "Studio", "Orchestrator", "Robot".</summary>
+        /// <summary>Who started the job; the log header reads its prefix (see SapConnectivitySdkLogHeader).</summary>
         string JobInitiatedBy { get; }
         /// <summary>Where usage records are posted.</summary>
         string SapLogEndpointUrl { get; }

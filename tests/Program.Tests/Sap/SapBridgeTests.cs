@@ -50,7 +50,7 @@ sealed class LogEndpoint : IDisposable
     public void Dispose() => _listener.Close();
 }
 
-/// <summary>The Robot's run-time API as the bridge reads it; each token request gets a new token.</summary>
+/// <summary>The run-time host API as the bridge reads it; each token request gets a new token.</summary>
 sealed class RunTimeApi(string endpointUrl) : ISapIntegrationApiRunTime
 {
     public readonly List<bool> TokenRequests = new();
