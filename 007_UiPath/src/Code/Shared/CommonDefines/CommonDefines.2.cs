@@ -17,17 +17,26 @@ namespace UiPath.Code.Shared.CommonDefines
 
         [JsonPropertyName("inputMethod")]
         public InputMethod InputMethod { get; set; }
+
+        [JsonPropertyName("keyModifiers")]
+        public KeyModifier KeyModifiers { get; set; }
+    }
+
+    /// <summary>
+    /// One piece of the text that WriteTextRequest types (see TextTokenType); CdpBridge passes the
+    /// tokens on to the page, which types them.
+    /// </summary>
+    internal class TextToken
+    {
+        [JsonPropertyName("type")]
+        public TextTokenType Type { get; set; }
+
+        [JsonPropertyName("value")]
+        public string Value { get; set; } = string.Empty;
     }
 
     // Data the request files carry to the page or native side, which fills and reads them; no
     // member of theirs is read or set on this side.
-
-    /// <summary>
-    /// One piece of the text that WriteTextRequest types (see TextTokenType).
-    /// </summary>
-    internal class TextToken
-    {
-    }
 
     /// <summary>
     /// A point relative to an element.
