@@ -4,10 +4,19 @@
  * StandIn_DestroyWindow (not Win32 functions: for a run or test that gives windows); ShowWindow and
  * SetForegroundWindow change their state. The table starts empty: a desktop without windows, so
  * enumerations find nothing and IsWindow is false. Top-level windows are kept in z-order, topmost
- * first; SetForegroundWindow raises a window to the top. Strings are UTF-16, as .NET passes them. */
+ * first; SetForegroundWindow raises a window to the top. Strings are UTF-16, as .NET passes them.
+ * Under an X server (DISPLAY, e.g. Xvfb) the table also holds the server's top-level windows that
+ * carry a process id (x11.c), read again at every call, after the registered ones: handle = X
+ * window id, process = _NET_WM_PID, geometry, visibility (mapped), class (WM_CLASS; Chromium's
+ * frames answer Chrome_WidgetWin_1) and WS_SYSMENU for all but override-redirect popups. X has no
+ * window of its own for a tab's content, so each Chrome_WidgetWin_1 window gets one visible child
+ * Chrome_RenderWidgetHostHWND covering the whole window. The foreground window is the top-level
+ * window holding the X input focus; SetForegroundWindow raises and focuses it, ShowWindow maps or
+ * unmaps it. */
 #include <stdint.h>
 #include <string.h>
 #include <pthread.h>
+#include "x11.h"
 
 typedef void *HWND;
 typedef int BOOL;
@@ -17,6 +26,9 @@ typedef struct { int32_t left, top, right, bottom; } RECT;
 #define MAX_WINDOWS 256
 #define MAX_CLASS 256
 #define GWL_STYLE (-16)
+#define WS_SYSMENU 0x00080000
+#define WS_CHILD 0x40000000
+#define RENDER_CHILD_BIT 0x40000000 /* above any X window id */
 
 struct window {
 	intptr_t hwnd, parent;
@@ -25,6 +37,7 @@ struct window {
 	int32_t style;
 	int visible, iconic;
 	RECT rect;
+	int from_x;
 };
 
 static struct window s_windows[MAX_WINDOWS]; /* in z-order, topmost first */
@@ -41,11 +54,50 @@ static struct window *find(HWND h)
 	return NULL;
 }
 
+static void add_x(intptr_t hwnd, intptr_t parent, const struct x11_window *x, const uint16_t *cls, int32_t style)
+{
+	if (s_count >= MAX_WINDOWS)
+		return;
+	struct window *w = &s_windows[s_count++];
+	memset(w, 0, sizeof(*w));
+	w->hwnd = hwnd;
+	w->parent = parent;
+	w->pid = w->tid = x->pid;
+	memcpy(w->cls, cls, sizeof(w->cls));
+	w->style = style;
+	w->visible = x->visible;
+	w->rect = (RECT){ x->left, x->top, x->right, x->bottom };
+	w->from_x = 1;
+}
+
+/* Replaces the X windows of the table with the server's current ones (called under the lock). */
+static void sync_x(void)
+{
+	static struct x11_window xs[MAX_WINDOWS];
+	static const uint16_t render[] = { 'C','h','r','o','m','e','_','R','e','n','d','e','r','W','i','d','g','e','t',
+		'H','o','s','t','H','W','N','D',0 };
+	static const uint16_t frame[] = { 'C','h','r','o','m','e','_','W','i','d','g','e','t','W','i','n','_','1',0 };
+	uint16_t cls[MAX_CLASS] = { 0 };
+	int kept = 0;
+	for (int i = 0; i < s_count; i++)
+		if (!s_windows[i].from_x)
+			s_windows[kept++] = s_windows[i];
+	s_count = kept;
+	int n = x11_windows(xs, MAX_WINDOWS / 2);
+	for (int i = 0; i < n; i++)
+		add_x(xs[i].xid, 0, &xs[i], xs[i].cls, xs[i].popup ? 0 : WS_SYSMENU);
+	memcpy(cls, render, sizeof(render));
+	for (int i = 0; i < n; i++)
+		if (!memcmp(xs[i].cls, frame, sizeof(frame)))
+			add_x(xs[i].xid | RENDER_CHILD_BIT, xs[i].xid, &xs[i], cls, WS_CHILD);
+}
+
 HWND StandIn_CreateWindow(HWND parent, uint32_t pid, const uint16_t *className, int32_t style, BOOL visible,
 	int32_t left, int32_t top, int32_t right, int32_t bottom)
 {
 	HWND h = NULL;
 	pthread_mutex_lock(&s_lock);
+	sync_x();
 	if (s_count < MAX_WINDOWS) {
 		/* a new window goes on top of the others */
 		memmove(&s_windows[1], &s_windows[0], s_count * sizeof(struct window));
@@ -71,6 +123,7 @@ HWND StandIn_CreateWindow(HWND parent, uint32_t pid, const uint16_t *className, 
 BOOL StandIn_DestroyWindow(HWND h)
 {
 	pthread_mutex_lock(&s_lock);
+	sync_x();
 	struct window *w = find(h);
 	if (w) {
 		int i = (int)(w - s_windows);
@@ -97,6 +150,7 @@ static BOOL enumerate(intptr_t parent, WNDENUMPROC proc, intptr_t lParam)
 	intptr_t list[MAX_WINDOWS];
 	int n = 0;
 	pthread_mutex_lock(&s_lock);
+	sync_x();
 	for (int i = 0; i < s_count; i++)
 		if (parent ? is_descendant(s_windows[i].hwnd, parent) : s_windows[i].parent == 0)
 			list[n++] = s_windows[i].hwnd;
@@ -118,6 +172,7 @@ int GetClassNameW(HWND h, uint16_t *buf, int max)
 {
 	int n = 0;
 	pthread_mutex_lock(&s_lock);
+	sync_x();
 	struct window *w = find(h);
 	if (w && buf && max > 0) {
 		while (w->cls[n] && n < max - 1) {
@@ -134,6 +189,7 @@ uint32_t GetWindowThreadProcessId(HWND h, uint32_t *pid)
 {
 	uint32_t tid = 0, p = 0;
 	pthread_mutex_lock(&s_lock);
+	sync_x();
 	struct window *w = find(h);
 	if (w) {
 		tid = w->tid;
@@ -149,6 +205,7 @@ int32_t GetWindowLongW(HWND h, int index)
 {
 	int32_t v = 0;
 	pthread_mutex_lock(&s_lock);
+	sync_x();
 	struct window *w = find(h);
 	if (w && index == GWL_STYLE)
 		v = w->style;
@@ -159,6 +216,7 @@ int32_t GetWindowLongW(HWND h, int index)
 BOOL GetWindowRect(HWND h, RECT *r)
 {
 	pthread_mutex_lock(&s_lock);
+	sync_x();
 	struct window *w = find(h);
 	if (w && r)
 		*r = w->rect;
@@ -169,6 +227,7 @@ BOOL GetWindowRect(HWND h, RECT *r)
 BOOL IsWindow(HWND h)
 {
 	pthread_mutex_lock(&s_lock);
+	sync_x();
 	BOOL found = find(h) != NULL;
 	pthread_mutex_unlock(&s_lock);
 	return found;
@@ -179,6 +238,7 @@ BOOL IsWindowVisible(HWND h)
 {
 	BOOL visible = 0;
 	pthread_mutex_lock(&s_lock);
+	sync_x();
 	struct window *w = find(h);
 	for (visible = w != NULL; w && visible; w = w->parent ? find((HWND)w->parent) : NULL)
 		visible = w->visible;
@@ -189,6 +249,7 @@ BOOL IsWindowVisible(HWND h)
 BOOL IsIconic(HWND h)
 {
 	pthread_mutex_lock(&s_lock);
+	sync_x();
 	struct window *w = find(h);
 	BOOL iconic = w && w->iconic;
 	pthread_mutex_unlock(&s_lock);
@@ -200,6 +261,7 @@ BOOL ShowWindow(HWND h, int cmd)
 {
 	BOOL was = 0;
 	pthread_mutex_lock(&s_lock);
+	sync_x();
 	struct window *w = find(h);
 	if (w) {
 		was = w->visible;
@@ -219,6 +281,8 @@ BOOL ShowWindow(HWND h, int cmd)
 			w->visible = 1;
 			break;
 		}
+		if (w->from_x && !w->parent)
+			x11_show(w->hwnd, w->visible);
 	}
 	pthread_mutex_unlock(&s_lock);
 	return was;
@@ -227,7 +291,9 @@ BOOL ShowWindow(HWND h, int cmd)
 HWND GetForegroundWindow(void)
 {
 	pthread_mutex_lock(&s_lock);
-	intptr_t h = s_foreground;
+	sync_x();
+	intptr_t x = x11_focus();
+	intptr_t h = x && find((HWND)x) ? x : s_foreground;
 	pthread_mutex_unlock(&s_lock);
 	return (HWND)h;
 }
@@ -237,10 +303,14 @@ HWND GetForegroundWindow(void)
 BOOL SetForegroundWindow(HWND h)
 {
 	pthread_mutex_lock(&s_lock);
+	sync_x();
 	struct window *w = find(h);
 	while (w && w->parent)
 		w = find((HWND)w->parent);
-	if (w) {
+	if (w && w->from_x) {
+		x11_activate(w->hwnd);
+		s_foreground = w->hwnd;
+	} else if (w) {
 		struct window top = *w;
 		int i = (int)(w - s_windows);
 		memmove(&s_windows[1], &s_windows[0], i * sizeof(struct window));

@@ -14,17 +14,25 @@ public sealed class CdpBridgeProcess : IDisposable
     public Process Process { get; }
     public string PipeName { get; }
 
-    public CdpBridgeProcess()
+    /// <param name="environment">variables set for the process, e.g. DISPLAY</param>
+    public CdpBridgeProcess(IReadOnlyDictionary<string, string>? environment = null)
     {
         var prefix = $"UiPathCdpBridge.{Random.Shared.Next(100000, 999999)}.Chrome.";
-        Process = Start(prefix);
+        Process = StartWith(environment ?? new Dictionary<string, string>(), prefix);
         PipeName = prefix + Process.Id;
         if (!SpinWait.SpinUntil(() => File.Exists("/tmp/" + PipeName), 20000))
             throw new TimeoutException("CdpBridge did not create its pipe " + PipeName);
     }
 
-    public static Process Start(params string[] args) =>
-        Process.Start(new ProcessStartInfo("dotnet", [CdpBridgeDll(), .. args]))!;
+    public static Process Start(params string[] args) => StartWith(new Dictionary<string, string>(), args);
+
+    static Process StartWith(IReadOnlyDictionary<string, string> environment, params string[] args)
+    {
+        var startInfo = new ProcessStartInfo("dotnet", [CdpBridgeDll(), .. args]);
+        foreach (var (name, value) in environment)
+            startInfo.Environment[name] = value;
+        return Process.Start(startInfo)!;
+    }
 
     /// <summary>CdpBridge's build output beside the tests' (artifacts layout, else bin layout).</summary>
     static string CdpBridgeDll()

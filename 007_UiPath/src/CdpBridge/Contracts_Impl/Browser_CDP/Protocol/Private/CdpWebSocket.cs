@@ -76,8 +76,9 @@ internal class CdpWebSocket : AbstractTextWebSocket {
 	public override void OnMessage (string message) {
 		try {
 			var msg = message.StringToObject<CdpResponse> ();
-			// Sessions are added or removed before dispatch. A detach message naming the removed
-			// session is still delivered to it, and it is closed only afterwards.
+			// Sessions are added before dispatch and removed after it, so the detach handlers can
+			// still look up the session being detached. A detach message naming that session is
+			// delivered to it, and it is closed only afterwards.
 			AttachDetachSession (msg, out var removedSession);
 
 			ISessionEx session = BrowserSession;
@@ -99,7 +100,12 @@ internal class CdpWebSocket : AbstractTextWebSocket {
 				session.OnEvent (msg.Method, msg);
 			}
 
-			removedSession?.OnClose ();
+			if ( removedSession != null ) {
+				lock ( _sessions ) {
+					_sessions.Remove (removedSession.Id);
+				}
+				removedSession.OnClose ();
+			}
 		} catch ( Exception e ) {
 			Log.Error ($"Caught exception: {e}");
 		}
@@ -132,9 +138,7 @@ internal class CdpWebSocket : AbstractTextWebSocket {
 			var sessionId = getSessionId ();
 			if ( sessionId != null ) {
 				lock ( _sessions ) {
-					if ( _sessions.TryGetValue (sessionId, out removedSession) ) {
-						_sessions.Remove (sessionId);
-					}
+					_sessions.TryGetValue (sessionId, out removedSession);
 				}
 			}
 		}
