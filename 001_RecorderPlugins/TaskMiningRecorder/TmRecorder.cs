@@ -141,19 +141,11 @@ public class TmRecorder : ITmRecorder, IRecordingSink
         if (_state != State.Started || !IsReported(data.ProcessName)) return;
 
         string json;
-        try
+        // Plugins see one report at a time, whichever recorder thread it comes from.
+        lock (_reportLock)
         {
-            // Plugins see one report at a time, whichever recorder thread it comes from.
-            lock (_reportLock)
-            {
-                foreach (var plugin in _plugins) plugin.Process(data);
-                json = JsonSerializer.Serialize(data);
-            }
-        }
-        catch (Exception e)
-        {
-            Trace.TraceError($"Report of {data.ProcessName} dropped: {e}");
-            return;
+            foreach (var plugin in _plugins) plugin.Process(data);
+            json = JsonSerializer.Serialize(data);
         }
 
         var handler = data.Kind switch

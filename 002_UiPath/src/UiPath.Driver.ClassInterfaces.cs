@@ -74,9 +74,6 @@ namespace UiPath
     [ComImport, Guid("A11CE288-E239-4927-BB93-1907480D19D4")]
     public interface UiNodeSearchResult : IUiNodeSearchResult { }
 
-    [ComImport, Guid("75060F20-55BF-456D-9772-790BA15E53B6")]
-    public interface UiNodeMonitor : IUiNodeMonitor { }
-
     // Event interfaces of the connection-point sources; the *_EventProvider classes implement them.
     [ComEventInterface(typeof(IUiNodeEvents), typeof(IUiNodeEvents_EventProvider)), ComVisible(false), TypeLibType(TypeLibTypeFlags.FHidden)]
     public interface IUiNodeEvents_Event

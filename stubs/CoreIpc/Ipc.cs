@@ -41,7 +41,6 @@ namespace UiPath.CoreIpc
         internal IServiceProvider Provider { get; }
         internal NamedPipeSettings? Settings { get; set; }
         internal Type? Contract { get; private set; }
-        internal Type? Callback { get; private set; }
 
         public ServiceHostBuilder(IServiceProvider provider) => Provider = provider;
 
@@ -49,7 +48,6 @@ namespace UiPath.CoreIpc
         public ServiceHostBuilder AddEndpoint<TContract, TCallback>() where TContract : class where TCallback : class
         {
             Contract = typeof(TContract);
-            Callback = typeof(TCallback);
             return this;
         }
 

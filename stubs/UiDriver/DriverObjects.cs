@@ -6,58 +6,11 @@ using System.Text.Json.Nodes;
 
 namespace UiPath;
 
-internal sealed class WindowObject(UiFactory factory, int hwnd) : DriverObject
+internal sealed class WindowObject(int hwnd) : DriverObject
 {
     public UiWindow Proxy => ProxyAs<UiWindow>();
 
     public int hWnd { get; set; } = hwnd;
-
-    private UiElement W => factory.Window(hWnd) ?? throw Error($"Cannot find the window 0x{hWnd:X}.");
-
-    private IUiWindow State(UiWndState state)
-    {
-        W.Attributes["windowState"] = state;
-        return Proxy;
-    }
-
-    public IUiWindow FromActiveWindow() =>
-        new WindowObject(factory, factory.Focused?.Top.Hwnd ?? throw Error("No window is active.")).Proxy;
-
-    public IUiWindow Close()
-    {
-        if (!factory.UnregisterWindow(hWnd))
-            throw Error($"Cannot find the window 0x{hWnd:X}.");
-        return Proxy;
-    }
-
-    public IUiWindow Minimize() => State(UiWndState.UI_WND_MINIMIZED);
-    public IUiWindow Maximize() => State(UiWndState.UI_WND_MAXIMIZED);
-    public IUiWindow Restore() => State(UiWndState.UI_WND_NORMAL);
-
-    public IUiWindow Hide()
-    {
-        W.Visibility = UiVisibilityLevel.UI_VISIBILITY_HIDDEN;
-        return Proxy;
-    }
-
-    public IUiWindow Show()
-    {
-        W.Visibility = UiVisibilityLevel.UI_VISIBILITY_VISIBLE;
-        return Proxy;
-    }
-
-    public IUiWindow BringToForeground()
-    {
-        factory.BringToTop(W);
-        factory.Focused = W;
-        return Proxy;
-    }
-
-    public IUiWindow Move(int x, int y, int w, int h)
-    {
-        W.ScreenRect = [x, y, x + w, y + h];
-        return Proxy;
-    }
 }
 
 /// <summary>A browser window: its page address and history, its extension and debugger.</summary>
@@ -196,12 +149,6 @@ internal sealed class SystemObject(UiFactory factory) : DriverObject
 
     public object SapSdkSetIndirectAccess(object pSapWinGuiSdk, string bstrSapUI5SdkSource, string bstrSapWebGuiSdkSource, string bstrSapWebSdkSource) =>
         factory.SetSapIndirectAccess(this);
-
-    public int FindWindowAtPoint(int x, int y) => factory.ElementAt(x, y)?.Top.Hwnd ?? 0;
-    public int GetFocusedWindow() => factory.Focused?.Top.Hwnd ?? 0;
-    public bool IsSelectorValid(string selector) => Selector.Parse(selector) != null;
-    public void SetClipboardText(string bstrText) => factory.ClipboardText = bstrText;
-    public string GetClipboardText() => factory.ClipboardText;
 }
 
 /// <summary>Native-event monitors: each start gets an id until it is stopped.</summary>

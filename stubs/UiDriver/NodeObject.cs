@@ -4,13 +4,6 @@ using System.Text.Json;
 
 namespace UiPath;
 
-/// <summary>Task-mining options as a caller fills them.</summary>
-public sealed class TaskMiningOptions : UiTaskMiningOptions
-{
-    public UiTaskMiningFlags flags { get; set; }
-    public IUiTaskMiningFilters? filters { get; set; }
-}
-
 /// <summary>The driver's node object: its class interface and its async interface (005's IUiNodeAsync).</summary>
 public interface DriverNode : UiNode, IUiNodeAsync;
 
@@ -43,8 +36,6 @@ internal sealed class NodeObject(UiFactory factory, UiElement? element) : Driver
             ?? throw Error("Cannot find the UI element corresponding to this selector."));
     }
 
-    public UiNode FromScreenPoint(int x, int y) => Node(factory.ElementAt(x, y) ?? throw Error($"No UI element at {x},{y}."));
-
     public UiSearchResult FindFirst(UiFindScope scope, string bstrSelector) => Find(scope, bstrSelector, firstOnly: true);
 
     public UiSearchResult FindAll(UiFindScope scope, string bstrSelector) => Find(scope, bstrSelector, firstOnly: false);
@@ -52,44 +43,24 @@ internal sealed class NodeObject(UiFactory factory, UiElement? element) : Driver
     private UiSearchResult Find(UiFindScope scope, string selector, bool firstOnly)
     {
         var tags = Selector.Parse(selector);
-        if (tags == null)
-            return new SearchResultObject(UiSearchResultCode.UI_SEARCH_INVALID_PARAMS, []).Proxy;
-        if (element != null && !factory.IsRegistered(element))
-            return new SearchResultObject(UiSearchResultCode.UI_SEARCH_START_ELEMENT_HAS_BECOME_INVALID, []).Proxy;
+        if (tags == null || (element != null && !factory.IsRegistered(element)))
+            return new SearchResultObject([]).Proxy;
         IEnumerable<UiElement> candidates = element == null ? factory.Windows
             : scope == UiFindScope.UI_FIND_CHILDREN ? element.Children : element.Descendants();
-        var found = Selector.Find(candidates, tags).Take(firstOnly ? 1 : int.MaxValue).Select(Node).ToArray();
-        return new SearchResultObject(found.Length > 0 ? UiSearchResultCode.UI_SEARCH_SUCCESS : UiSearchResultCode.UI_SEARCH_ELEMENT_NOT_FOUND, found).Proxy;
-    }
-
-    public bool MatchSelector(string bstrSelector, bool matchChildren)
-    {
-        var tags = Selector.Parse(bstrSelector) ?? throw Error("Invalid selector.", E_UINODE_SYNTAX);
-        var found = Selector.Find(factory.Windows, tags);
-        return found.Any(f => f == E || (matchChildren && E.AncestorsAndSelf().Contains(f)));
+        return new SearchResultObject(Selector.Find(candidates, tags).Take(firstOnly ? 1 : int.MaxValue).Select(Node).ToArray()).Proxy;
     }
 
     // ---- Tree ----
 
     public UiNode TopParent() => Node(E.Top);
     public UiNode Parent() => Node(E.Parent ?? throw Error("The element has no parent."));
-    public UiNode Next() => Sibling(+1);
-    public UiNode Previous() => Sibling(-1);
     public int GetChildrenCount() => E.Children.Count;
     public UiNode[] GetChildren() => E.Children.Select(Node).ToArray();
-    public UiNode Clone() => Node(E);
     public bool IsEqual(UiNode pNode) => element != null && ElementOf(pNode) == element;
     public bool IsValid() => element != null && factory.IsRegistered(element);
-    public IUiWindow GetTopLevelWindow() => new WindowObject(factory, E.Top.Hwnd).Proxy;
+    public IUiWindow GetTopLevelWindow() => new WindowObject(E.Top.Hwnd).Proxy;
     public IUiBrowser GetBrowser() =>
         true.Equals(E.Top.Get("isbrowser")) ? new BrowserObject(factory, E.Top).Proxy : throw Error("The element is not in a browser.");
-
-    private UiNode Sibling(int step)
-    {
-        var siblings = E.Parent?.Children ?? factory.Windows;
-        int i = siblings.ToList().IndexOf(E) + step;
-        return i >= 0 && i < siblings.Count ? Node(siblings[i]) : throw Error("The element has no such sibling.");
-    }
 
     // ---- Attributes and properties ----
 
@@ -101,7 +72,6 @@ internal sealed class NodeObject(UiFactory factory, UiElement? element) : Driver
         return Proxy;
     }
 
-    public bool HasAttribute(string bstrAttr) => E.Get(bstrAttr) != null;
     public string GetSelector(bool refreshSel) => E.GetSelector();
 
     public string GetRelativeSelector(UiNode pNode)
@@ -127,7 +97,6 @@ internal sealed class NodeObject(UiFactory factory, UiElement? element) : Driver
     /// <summary>A click gives the element the focus.</summary>
     public UiNode Click(UiClickProperties clickProperties) => SetFocus();
 
-    /// <summary>Typed text lands at the end of the element's text.</summary>
     /// <summary>A SAP GUI virtual key goes to the focused element; the stand-in keeps the last one sent as "sapVKey".</summary>
     public Task<UiNode> SendSapVKeyAsync(int vKey) => Task.Run(() =>
     {
@@ -136,6 +105,7 @@ internal sealed class NodeObject(UiFactory factory, UiElement? element) : Driver
         return Proxy;
     });
 
+    /// <summary>Typed text lands at the end of the element's text.</summary>
     public UiNode WriteText(string text, UiInputMethod inputMethod, bool useDeadChars)
     {
         SetFocus();
@@ -224,18 +194,14 @@ internal sealed class NodeObject(UiFactory factory, UiElement? element) : Driver
     }
 }
 
-internal sealed class SearchResultObject(UiSearchResultCode code, UiNode[] nodes) : DriverObject
+internal sealed class SearchResultObject(UiNode[] nodes) : DriverObject
 {
     public UiSearchResult Proxy => ProxyAs<UiSearchResult>();
-    public bool HasResults() => nodes.Length > 0;
-    public bool HasError() => code != UiSearchResultCode.UI_SEARCH_SUCCESS;
-    public UiSearchResultCode GetResultCode() => code;
     public UiNode? GetFirstNode() => nodes.FirstOrDefault();
 }
 
 internal sealed class SelectionResultObject(UiNode? node) : DriverObject
 {
     public UiSelectionResult Proxy => ProxyAs<UiSelectionResult>();
-    public UiSelectionResultCode GetResultCode() => node != null ? UiSelectionResultCode.UI_SELECTION_SUCCESS : UiSelectionResultCode.UI_SELECTION_INTERNAL_ERROR;
     public UiNode? GetNode() => node;
 }

@@ -37,9 +37,6 @@ public sealed class UiElement
     public UiElement? Parent { get; private set; }
     public IReadOnlyList<UiElement> Children => _children;
 
-    internal int Id { get; } = Interlocked.Increment(ref _lastId);
-    private static int _lastId;
-
     public UiElement Add(UiElement child)
     {
         child.Parent?._children.Remove(child);

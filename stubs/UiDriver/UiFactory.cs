@@ -17,7 +17,7 @@ public sealed class UiFactory
     public UiNode NewUiNode() => new NodeObject(this, null).Proxy;
 
     /// <summary>A window object with no handle yet; it does not throw.</summary>
-    public UiWindow NewUiWindow() => new WindowObject(this, 0).Proxy;
+    public UiWindow NewUiWindow() => new WindowObject(0).Proxy;
 
     public UiSystem NewUiSystem() => new SystemObject(this).Proxy;
 
@@ -52,19 +52,6 @@ public sealed class UiFactory
 
     /// <summary>The element that has the input focus (null: none).</summary>
     public UiElement? Focused { get; set; }
-
-    public string ClipboardText { get; set; } = string.Empty;
-
-    /// <summary>Forgets every window, the focus and the SAP SDK dispatchers.</summary>
-    public void Clear()
-    {
-        lock (_lock)
-        {
-            _windows.Clear();
-            _sapDispatchers.Clear();
-            Focused = null;
-        }
-    }
 
     /// <summary>
     /// What the SAP scripting layer reports to the driver: under indirect access the driver raises it
