@@ -1,12 +1,9 @@
 /* Stand-in for the user32.dll window functions CdpBridge calls (007 CdpBridge/Dlls/User32.cs and
  * BrowserWindowUtils.Init) on Linux, where there are no Win32 windows. It answers from the window
- * table it holds. Windows come into the table through StandIn_CreateWindow and leave it through
- * StandIn_DestroyWindow (not Win32 functions: for a run or test that gives windows); ShowWindow and
- * SetForegroundWindow change their state. The table starts empty: a desktop without windows, so
- * enumerations find nothing and IsWindow is false. Top-level windows are kept in z-order, topmost
- * first; SetForegroundWindow raises a window to the top. Strings are UTF-16, as .NET passes them.
- * Under an X server (DISPLAY, e.g. Xvfb) the table also holds the server's top-level windows that
- * carry a process id (x11.c), read again at every call, after the registered ones: handle = X
+ * table it holds. Without an X server the table is empty: a desktop without windows, so
+ * enumerations find nothing and IsWindow is false. Strings are UTF-16, as .NET passes them.
+ * Under an X server (DISPLAY, e.g. Xvfb) the table holds the server's top-level windows that
+ * carry a process id (x11.c), read again at every call, topmost first: handle = X
  * window id, process = _NET_WM_PID, geometry, visibility (mapped), class (WM_CLASS; Chromium's
  * frames answer Chrome_WidgetWin_1) and WS_SYSMENU for all but override-redirect popups. X has no
  * window of its own for a tab's content, so each Chrome_WidgetWin_1 window gets one visible child
@@ -37,12 +34,10 @@ struct window {
 	int32_t style;
 	int visible, iconic;
 	RECT rect;
-	int from_x;
 };
 
 static struct window s_windows[MAX_WINDOWS]; /* in z-order, topmost first */
 static int s_count;
-static intptr_t s_next_hwnd = 0x10010;
 static intptr_t s_foreground;
 static pthread_mutex_t s_lock = PTHREAD_MUTEX_INITIALIZER;
 
@@ -67,10 +62,9 @@ static void add_x(intptr_t hwnd, intptr_t parent, const struct x11_window *x, co
 	w->style = style;
 	w->visible = x->visible;
 	w->rect = (RECT){ x->left, x->top, x->right, x->bottom };
-	w->from_x = 1;
 }
 
-/* Replaces the X windows of the table with the server's current ones (called under the lock). */
+/* Fills the table with the server's current windows (called under the lock). */
 static void sync_x(void)
 {
 	static struct x11_window xs[MAX_WINDOWS];
@@ -78,11 +72,7 @@ static void sync_x(void)
 		'H','o','s','t','H','W','N','D',0 };
 	static const uint16_t frame[] = { 'C','h','r','o','m','e','_','W','i','d','g','e','t','W','i','n','_','1',0 };
 	uint16_t cls[MAX_CLASS] = { 0 };
-	int kept = 0;
-	for (int i = 0; i < s_count; i++)
-		if (!s_windows[i].from_x)
-			s_windows[kept++] = s_windows[i];
-	s_count = kept;
+	s_count = 0;
 	int n = x11_windows(xs, MAX_WINDOWS / 2);
 	for (int i = 0; i < n; i++)
 		add_x(xs[i].xid, 0, &xs[i], xs[i].cls, xs[i].popup ? 0 : WS_SYSMENU);
@@ -90,50 +80,6 @@ static void sync_x(void)
 	for (int i = 0; i < n; i++)
 		if (!memcmp(xs[i].cls, frame, sizeof(frame)))
 			add_x(xs[i].xid | RENDER_CHILD_BIT, xs[i].xid, &xs[i], cls, WS_CHILD);
-}
-
-HWND StandIn_CreateWindow(HWND parent, uint32_t pid, const uint16_t *className, int32_t style, BOOL visible,
-	int32_t left, int32_t top, int32_t right, int32_t bottom)
-{
-	HWND h = NULL;
-	pthread_mutex_lock(&s_lock);
-	sync_x();
-	if (s_count < MAX_WINDOWS) {
-		/* a new window goes on top of the others */
-		memmove(&s_windows[1], &s_windows[0], s_count * sizeof(struct window));
-		struct window *w = &s_windows[0];
-		memset(w, 0, sizeof(*w));
-		w->hwnd = s_next_hwnd;
-		s_next_hwnd += 0x10;
-		w->parent = (intptr_t)parent;
-		w->pid = pid;
-		w->tid = pid;
-		for (int i = 0; className && className[i] && i < MAX_CLASS - 1; i++)
-			w->cls[i] = className[i];
-		w->style = style;
-		w->visible = visible != 0;
-		w->rect = (RECT){ left, top, right, bottom };
-		s_count++;
-		h = (HWND)w->hwnd;
-	}
-	pthread_mutex_unlock(&s_lock);
-	return h;
-}
-
-BOOL StandIn_DestroyWindow(HWND h)
-{
-	pthread_mutex_lock(&s_lock);
-	sync_x();
-	struct window *w = find(h);
-	if (w) {
-		int i = (int)(w - s_windows);
-		memmove(&s_windows[i], &s_windows[i + 1], (s_count - i - 1) * sizeof(struct window));
-		s_count--;
-		if (s_foreground == (intptr_t)h)
-			s_foreground = 0;
-	}
-	pthread_mutex_unlock(&s_lock);
-	return w != NULL;
 }
 
 static BOOL is_descendant(intptr_t h, intptr_t ancestor)
@@ -281,7 +227,7 @@ BOOL ShowWindow(HWND h, int cmd)
 			w->visible = 1;
 			break;
 		}
-		if (w->from_x && !w->parent)
+		if (!w->parent)
 			x11_show(w->hwnd, w->visible);
 	}
 	pthread_mutex_unlock(&s_lock);
@@ -299,7 +245,7 @@ HWND GetForegroundWindow(void)
 }
 
 /* Makes the top-level window (or the top-level window holding a child) the foreground window and
- * raises it to the top of the z-order. */
+ * raises it. */
 BOOL SetForegroundWindow(HWND h)
 {
 	pthread_mutex_lock(&s_lock);
@@ -307,15 +253,9 @@ BOOL SetForegroundWindow(HWND h)
 	struct window *w = find(h);
 	while (w && w->parent)
 		w = find((HWND)w->parent);
-	if (w && w->from_x) {
+	if (w) {
 		x11_activate(w->hwnd);
 		s_foreground = w->hwnd;
-	} else if (w) {
-		struct window top = *w;
-		int i = (int)(w - s_windows);
-		memmove(&s_windows[1], &s_windows[0], i * sizeof(struct window));
-		s_windows[0] = top;
-		s_foreground = top.hwnd;
 	}
 	pthread_mutex_unlock(&s_lock);
 	return w != NULL;

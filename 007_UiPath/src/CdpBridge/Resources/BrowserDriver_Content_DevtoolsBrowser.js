@@ -414,7 +414,7 @@
         return handled;
     }
 
-    // DevtoolsCommand: RemoveKey, PutElementWithIdInKey, FindIdOfElementFromKey
+    // DevtoolsCommand: RemoveKey, PutElementWithIdInKey (the two CdpBridge sends)
     function setElementAttribute(req) {
         var key = req.keyNameInWindow, res = { succeeded: false, elementCustomId: '' };
         if (!key) return res;
@@ -424,15 +424,6 @@
             var el = resolve(req.elementCustomId);
             res.succeeded = !!el && pageWorld('put', key, el);
             res.elementCustomId = res.succeeded ? req.elementCustomId : '';
-        } else if (req.command === 2 && pageWorld('find', key, document)) {
-            var found = document.querySelector('[data-uipath-devtools-found="' + CSS.escape(key) + '"]');
-            if (found) {
-                found.removeAttribute('data-uipath-devtools-found');
-                res.succeeded = found.id !== '';
-                res.elementCustomId = res.succeeded
-                    ? JSON.stringify({ tabId: req.tabId, frameId: req.frameId, elementId: found.id, virtualId: '' })
-                    : '';
-            }
         }
         return res;
     }

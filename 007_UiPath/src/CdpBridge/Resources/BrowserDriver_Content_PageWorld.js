@@ -8,11 +8,9 @@
 // the sign that it was handled.
 //   put    : window[key] = the event's target element
 //   remove : delete window[key]
-//   find   : marks the element held in window[key] with the attribute data-uipath-devtools-found
 (function () {
     var EVENT_NAME = 'uipath-devtools-pageworld';
     var MSG_ATTR = 'data-uipath-devtools-msg';
-    var FOUND_ATTR = 'data-uipath-devtools-found';
     var LISTENING = '__uipath_devtools_pageworld_listening';
 
     if (window[LISTENING]) {
@@ -32,11 +30,6 @@
             window[msg.key] = e.target;
         } else if (msg.cmd === 'remove') {
             delete window[msg.key];
-        } else if (msg.cmd === 'find') {
-            var el = window[msg.key];
-            if (el instanceof Element) {
-                el.setAttribute(FOUND_ATTR, msg.key);
-            }
         }
     }, true);
     return 'true';
