@@ -39,7 +39,6 @@ namespace CefSharp
     {
         long Identifier { get; }
         IFrame Parent { get; }
-        string Name { get; }
         Task<JavascriptResponse> EvaluateScriptAsync(string script, string scriptUrl = "about:blank", int startLine = 1, TimeSpan? timeout = null, bool useImmediatelyInvokedFuncExpression = false);
     }
 
@@ -67,8 +66,6 @@ namespace CefSharp
         public List<long> GetFrameIdentifiers() => _mainFrame.SelfAndDescendants().Select(f => f.Identifier).ToList();
 
         public IFrame GetFrame(long identifier) => _mainFrame.SelfAndDescendants().FirstOrDefault(f => f.Identifier == identifier);
-
-        public IFrame GetFrame(string name) => _mainFrame.SelfAndDescendants().FirstOrDefault(f => f.Name == name);
     }
 
     /// <summary>
@@ -91,18 +88,15 @@ namespace CefSharp
         private static long s_NextIdentifier = 1;
         private readonly List<StandInFrame> _children = new List<StandInFrame>();
 
-        internal StandInFrame(StandInFrame parent, string name)
+        internal StandInFrame(StandInFrame parent)
         {
             Identifier = s_NextIdentifier++;
             ParentFrame = parent;
-            Name = name;
         }
 
         public long Identifier { get; }
-        public string Name { get; }
         public StandInFrame ParentFrame { get; }
         public IFrame Parent => ParentFrame;
-        public IReadOnlyList<StandInFrame> Children => _children;
 
         /// <summary>
         /// Stands for the in-page driver of this frame: gets the request JSON of a driver request
@@ -110,14 +104,9 @@ namespace CefSharp
         /// </summary>
         public Func<string, string> PageDriver { get; set; }
 
-        /// <summary>
-        /// Scripts that were run in this frame, in order.
-        /// </summary>
-        public List<string> ScriptsRun { get; } = new List<string>();
-
-        public StandInFrame AddChildFrame(string name)
+        public StandInFrame AddChildFrame()
         {
-            var child = new StandInFrame(this, name);
+            var child = new StandInFrame(this);
             _children.Add(child);
             return child;
         }
@@ -142,7 +131,6 @@ namespace CefSharp
         /// </summary>
         public Task<JavascriptResponse> EvaluateScriptAsync(string script, string scriptUrl = "about:blank", int startLine = 1, TimeSpan? timeout = null, bool useImmediatelyInvokedFuncExpression = false)
         {
-            ScriptsRun.Add(script);
             object result = null;
             if (script.Contains("frameExecutorResponse"))
             {
@@ -184,7 +172,7 @@ namespace CefSharp.WinForms
         {
             SetStyle(System.Windows.Forms.ControlStyles.Selectable, true);
             Address = address;
-            MainFrame = new StandInFrame(null, "");
+            MainFrame = new StandInFrame(null);
             _browser = mainFrameOnly ? (IBrowser)new StandInMainFrameOnlyBrowser(MainFrame) : new StandInBrowser(MainFrame);
         }
 

@@ -14,8 +14,8 @@ namespace Sap
 
         public AutomationConnectivitySdk(IHostApi hostApi, ILogHeader logHeader)
         {
-            _hostApi = hostApi ?? throw new ArgumentNullException(nameof(hostApi));
-            _logHeader = logHeader ?? throw new ArgumentNullException(nameof(logHeader));
+            _hostApi = hostApi;
+            _logHeader = logHeader;
         }
 
         /// <summary>The SAP GUI scripting SDK object the driver uses for indirect access.</summary>

@@ -10,7 +10,6 @@
 #include <stdio.h>
 #include <string.h>
 #include <unistd.h>
-#include <sys/syscall.h>
 
 static void *load(const char *name)
 {
@@ -66,19 +65,5 @@ int ProcessIdToSessionId(uint32_t dwProcessId, uint32_t *pSessionId)
     if (sid < 0 || pSessionId == NULL)
         return 0;
     *pSessionId = (uint32_t)sid;
-    return 1;
-}
-
-uint32_t GetCurrentProcessId(void) { return (uint32_t)getpid(); }
-
-uint32_t GetCurrentThreadId(void) { return (uint32_t)syscall(SYS_gettid); }
-
-/* No 32-bit emulation layer here: every process runs at the machine's own bitness. */
-int IsWow64Process(void *hProcess, int *wow64Process)
-{
-    (void)hProcess;
-    if (wow64Process == NULL)
-        return 0;
-    *wow64Process = 0;
     return 1;
 }

@@ -16,22 +16,24 @@ public class HookHostTests
     [UnmanagedFunctionPointer(CallingConvention.Cdecl, CharSet = CharSet.Unicode)]
     delegate int ExecuteCallback(string assembly, string typeName, string methodName, nint args, nint outArgs, nint resultValue, nint errorMsg);
 
-    static string Log() => File.Exists(HostLog) ? File.ReadAllText(HostLog) : "";
+    /// <summary>What the host logged after the given length of its log (the log grows across runs).</summary>
+    static string Log(int from = 0) => File.Exists(HostLog) ? File.ReadAllText(HostLog)[from..] : "";
 
     [Fact]
     public void Initialize_RegistersCallbackWithHost_CleanupReleasesIt()
     {
+        int start = Log().Length;
         Assert.Equal(0, HookEntry.Initialize(""));
         try
         {
-            Assert.Contains("Host: SetExecutionCallback v" + Environment.Version.ToString(3), Log());
+            Assert.Contains("Host: SetExecutionCallback v" + Environment.Version.ToString(3), Log(start));
             // The host calls the registered callback; with no VARIANTs it fails (0) rather than
             // finding no callback (-1).
             nint lib = NativeLibrary.Load(HostLib);
             var execute = Marshal.GetDelegateForFunctionPointer<ExecuteCallback>(NativeLibrary.GetExport(lib, "ExecuteCallback"));
             Assert.Equal(0, execute("/none.dll", "T", "M", 0, 0, 0, 0));
             NativeLibrary.Free(lib);
-            Assert.Contains("Input parameter inArgs is null.", Log());
+            Assert.Contains("Input parameter inArgs is null.", Log(start));
         }
         finally
         {
