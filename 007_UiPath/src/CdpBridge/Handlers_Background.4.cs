@@ -19,7 +19,7 @@ namespace UiPath.CdpBridge
 
             // TabId is narrowed to int; an unknown id yields a zero handle instead of a failure.
             var page = ctx.Browser.GetPageByID((int)request.TabId);
-            var hwnd = page == null ? IntPtr.Zero : await BrowserExtensions.GetWidgetWindowHwnd(ctx.Browser, page);
+            var hwnd = page == null ? IntPtr.Zero : await ctx.Browser.GetWidgetWindowHwnd(page);
 
             // ToInt32 throws OverflowException on 64-bit if the handle exceeds int range; the
             // response field is int.
