@@ -1,13 +1,11 @@
 using System.Diagnostics;
-using System.IO.Pipes;
-using System.Text;
+using UiPath.DriverCore.CdpBridgeClient.Utils;
 
 namespace Program.Tests.CdpBridge;
 
 /// <summary>
 /// A CdpBridge started as a user starts it (dotnet CdpBridge.dll NAME), and the tests' client: one
-/// JSON request per connection, framed as both ends of the pipe frame it (4-byte little-endian
-/// length, then UTF-8).
+/// JSON request per connection, through the driver's client pipe (005).
 /// </summary>
 public sealed class CdpBridgeProcess : IDisposable
 {
@@ -49,16 +47,9 @@ public sealed class CdpBridgeProcess : IDisposable
     /// <summary>The reply, or "" when CdpBridge closes the connection without one.</summary>
     public string Send(string json)
     {
-        using var pipe = new NamedPipeClientStream(".", "/tmp/" + PipeName, PipeDirection.InOut);
-        pipe.Connect(5000);
-        var bytes = Encoding.UTF8.GetBytes(json);
-        pipe.Write([.. BitConverter.GetBytes(bytes.Length), .. bytes]);
-        var header = new byte[4];
-        if (pipe.ReadAtLeast(header, 4, throwOnEndOfStream: false) < 4)
-            return "";
-        var reply = new byte[BitConverter.ToInt32(header)];
-        pipe.ReadExactly(reply);
-        return Encoding.UTF8.GetString(reply);
+        using var pipe = new NamedPipe(PipeName);
+        pipe.WriteMessage(json);
+        return pipe.ReadMessage();
     }
 
     public void Dispose()
