@@ -6,12 +6,9 @@ namespace Recorder.Plugins
 {
     public static class MiscTools
     {
-        /// <summary>
-        /// Serializes with the object's runtime type, so the members of a derived class are written.
-        /// </summary>
         public static string ObjectToJsonString<T>(T obj)
         {
-            var serializer = new DataContractJsonSerializer(obj.GetType());
+            var serializer = new DataContractJsonSerializer(typeof(T));
             using (var stream = new MemoryStream())
             {
                 serializer.WriteObject(stream, obj);

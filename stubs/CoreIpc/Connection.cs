@@ -145,10 +145,7 @@ internal sealed class Connection : IDisposable
 
     private MethodInfo FindMethod(string? name, int argCount)
     {
-        var methods = _contract is null
-            ? []
-            : _contract.GetMethods().Concat(_contract.GetInterfaces().SelectMany(i => i.GetMethods()));
-        return methods.FirstOrDefault(m => m.Name == name && m.GetParameters().Length == argCount)
+        return (_contract?.GetMethods() ?? []).FirstOrDefault(m => m.Name == name && m.GetParameters().Length == argCount)
             ?? throw new MissingMethodException($"No method {name} with {argCount} parameters on {_contract?.Name ?? "this side"}.");
     }
 

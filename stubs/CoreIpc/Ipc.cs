@@ -55,9 +55,7 @@ namespace UiPath.CoreIpc
         {
             var options = Provider.GetService<IpcOptions>()
                 ?? throw new InvalidOperationException("Call AddIpc() on the service collection first.");
-            if (Settings is null || Contract is null)
-                throw new InvalidOperationException("UseNamedPipes and AddEndpoint must be called before Build.");
-            Settings.RequestTimeout ??= options.DefaultRequestTimeout;
+            Settings!.RequestTimeout ??= options.DefaultRequestTimeout;
             return new ServiceHost(this);
         }
     }

@@ -1,7 +1,6 @@
 // Stand-in for the native UI-automation driver (COM server behind 002's interfaces): the driver's
 // objects are proxies of 002's interfaces that forward each call by name to a plain class here.
 // A member that the class does not declare is not part of the stand-in and throws NotSupportedException.
-using System.Collections.Concurrent;
 using System.Reflection;
 using System.Runtime.InteropServices;
 
@@ -17,7 +16,6 @@ public class DriverProxy : DispatchProxy
 /// <summary>Base of the stand-in's driver objects: one proxy per object, calls dispatched by member name.</summary>
 public abstract class DriverObject
 {
-    private static readonly ConcurrentDictionary<(Type, MethodInfo), MethodInfo?> Bindings = new();
     private object? _proxy;
     private bool _released;
 
@@ -46,9 +44,8 @@ public abstract class DriverObject
     {
         if (_released)
             throw new InvalidComObjectException("COM object that has been separated from its underlying RCW cannot be used.");
-        var impl = Bindings.GetOrAdd((GetType(), method), key => key.Item1.GetMethod(key.Item2.Name,
-            BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic,
-            key.Item2.GetParameters().Select(p => p.ParameterType).ToArray()));
+        var impl = GetType().GetMethod(method.Name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic,
+            method.GetParameters().Select(p => p.ParameterType).ToArray());
         if (impl == null)
             throw new NotSupportedException($"{method.DeclaringType?.Name}.{method.Name} is not part of the driver stand-in.");
         try

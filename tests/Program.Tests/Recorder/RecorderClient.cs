@@ -1,22 +1,8 @@
 using System.Collections.Concurrent;
-using Recorder.Plugins;
 using RecorderBootstraper.IpcBridge;
 using UiPath.CoreIpc;
 
 namespace Program.Tests.Recorder;
-
-/// <summary>The client's copy of the bootstrapper's contract (same methods, same order).</summary>
-public interface IRecOperation
-{
-    Task<Result> Setup(string config, Message msg);
-    Task<Result> Start(CancellationToken ct);
-    Task<Result> Stop(CancellationToken ct);
-    Task<Result> SetupAllowDenyList(string config);
-    Task<Result> Pause(CancellationToken ct);
-    Task<Result> Resume(CancellationToken ct);
-    Task<Result> SetPluginConfiguration(string config);
-    Task<string?> ValidateWindowExtension(int hWnd, WindowType windowType);
-}
 
 /// <summary>Keeps every callback the bootstrapper makes.</summary>
 public class RecordingCallback : IRecCallback
