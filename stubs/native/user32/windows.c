@@ -32,7 +32,7 @@ struct window {
 	uint32_t pid, tid;
 	uint16_t cls[MAX_CLASS];
 	int32_t style;
-	int visible, iconic;
+	int visible;
 	RECT rect;
 };
 
@@ -111,7 +111,7 @@ BOOL EnumWindows(WNDENUMPROC proc, intptr_t lParam) { return enumerate(0, proc, 
 
 BOOL EnumChildWindows(HWND parent, WNDENUMPROC proc, intptr_t lParam)
 {
-	return parent ? enumerate((intptr_t)parent, proc, lParam) : enumerate(0, proc, lParam);
+	return enumerate((intptr_t)parent, proc, lParam);
 }
 
 int GetClassNameW(HWND h, uint16_t *buf, int max)
@@ -192,17 +192,11 @@ BOOL IsWindowVisible(HWND h)
 	return visible;
 }
 
-BOOL IsIconic(HWND h)
-{
-	pthread_mutex_lock(&s_lock);
-	sync_x();
-	struct window *w = find(h);
-	BOOL iconic = w && w->iconic;
-	pthread_mutex_unlock(&s_lock);
-	return iconic;
-}
+/* Without a window manager an X window is never minimized. */
+BOOL IsIconic(HWND h) { (void)h; return 0; }
 
-/* Returns whether the window was visible before. */
+/* Returns whether the window was visible before; SW_HIDE unmaps a top-level window, any other
+ * command maps it. */
 BOOL ShowWindow(HWND h, int cmd)
 {
 	BOOL was = 0;
@@ -211,24 +205,8 @@ BOOL ShowWindow(HWND h, int cmd)
 	struct window *w = find(h);
 	if (w) {
 		was = w->visible;
-		switch (cmd) {
-		case 0: /* SW_HIDE */
-			w->visible = 0;
-			break;
-		case 2: case 6: case 7: case 11: /* SW_SHOWMINIMIZED, SW_MINIMIZE, SW_SHOWMINNOACTIVE, SW_FORCEMINIMIZE */
-			w->visible = 1;
-			w->iconic = 1;
-			break;
-		case 1: case 3: case 9: /* SW_SHOWNORMAL, SW_SHOWMAXIMIZED, SW_RESTORE */
-			w->visible = 1;
-			w->iconic = 0;
-			break;
-		default:
-			w->visible = 1;
-			break;
-		}
 		if (!w->parent)
-			x11_show(w->hwnd, w->visible);
+			x11_show(w->hwnd, cmd != 0 /* SW_HIDE */);
 	}
 	pthread_mutex_unlock(&s_lock);
 	return was;

@@ -22,6 +22,9 @@ public sealed class CdpBridgeProcess : IDisposable
             throw new TimeoutException("CdpBridge did not create its pipe " + PipeName);
     }
 
+    /// <summary>The browser the tests start (CHROMIUM_PATH, else Debian's chromium).</summary>
+    public static string Chromium => Environment.GetEnvironmentVariable("CHROMIUM_PATH") ?? "/usr/bin/chromium";
+
     public static Process Start(params string[] args) => StartWith(new Dictionary<string, string>(), args);
 
     static Process StartWith(IReadOnlyDictionary<string, string> environment, params string[] args)

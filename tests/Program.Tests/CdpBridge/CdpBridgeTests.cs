@@ -20,8 +20,6 @@ public class CdpBridgeTests
 
     static string SetBrowserData(string browserData) => new JsonObject { ["requestId"] = 8, ["browserData"] = browserData }.ToJsonString();
 
-    static string Chromium => Environment.GetEnvironmentVariable("CHROMIUM_PATH") ?? "/usr/bin/chromium";
-
     [Theory]
     [InlineData(null)] // no argument
     [InlineData("")]
@@ -62,7 +60,7 @@ public class CdpBridgeTests
     {
         using var bridge = new CdpBridgeProcess();
         var userDataDir = Directory.CreateTempSubdirectory("cdp-profile").FullName;
-        var started = JsonNode.Parse(bridge.Send(StartBrowser(Chromium, userDataDir)))!;
+        var started = JsonNode.Parse(bridge.Send(StartBrowser(CdpBridgeProcess.Chromium, userDataDir)))!;
         Assert.Equal(0, (int)started["retCode"]!);
 
         var info = JsonNode.Parse(bridge.Send(GetCdpBridgeInfo))!;

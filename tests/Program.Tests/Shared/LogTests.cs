@@ -23,12 +23,11 @@ public class LogTests : IDisposable
     }
 
     readonly ListWriter _writer = new();
-    readonly object _level;
+    readonly LogLevel _level = Log.EnabledLevel;
     readonly int? _maxSize = Log.MaxMessageSize;
 
     public LogTests()
     {
-        _level = Log.EnabledLevel;
         Log.ClearWriters();
         Log.RegisterWriter(_writer);
         Log.EnabledLevel = LogLevel.Verbose;
@@ -37,7 +36,7 @@ public class LogTests : IDisposable
     public void Dispose()
     {
         Log.ClearWriters();
-        Log.EnabledLevel = (LogLevel)_level;
+        Log.EnabledLevel = _level;
         Log.MaxMessageSize = _maxSize;
     }
 

@@ -65,11 +65,9 @@ public sealed class BrowserFixture : IDisposable
         return new Uri(path).AbsoluteUri;
     }
 
-    public static string Chromium => Environment.GetEnvironmentVariable("CHROMIUM_PATH") ?? "/usr/bin/chromium";
-
     public JsonNode StartBrowser(string url) => Background(new JsonObject
     {
-        ["requestId"] = 9, ["browserType"] = 3, ["browserExePath"] = Chromium, ["userDataDir"] = UserDataDir,
+        ["requestId"] = 9, ["browserType"] = 3, ["browserExePath"] = CdpBridgeProcess.Chromium, ["userDataDir"] = UserDataDir,
         ["url"] = url, ["extraArgs"] = "--no-sandbox --disable-gpu", ["timeoutMs"] = 30000,
     })!;
 
