@@ -17,8 +17,6 @@ namespace UiPath.DriverCore.CdpBridgeClient.Utils
     /// </summary>
     public abstract class MessagePipe : IPipe
     {
-        private const string UnixPipeRoot = "/tmp/";
-
         protected PipeStream Stream { get; }
 
         // bytes of the current message not read yet; -1 when no message is being read
@@ -37,7 +35,7 @@ namespace UiPath.DriverCore.CdpBridgeClient.Utils
         {
             if (RuntimeInformation.IsOSPlatform(OSPlatform.Windows) || Path.IsPathRooted(pipeName))
                 return pipeName;
-            return UnixPipeRoot + pipeName;
+            return PipeUtils.s_unixPipeRoot + pipeName;
         }
 
         public bool IsMessageComplete => _remaining <= 0;

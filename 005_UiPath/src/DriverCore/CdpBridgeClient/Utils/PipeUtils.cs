@@ -9,7 +9,7 @@ namespace UiPath.DriverCore.CdpBridgeClient.Utils
     internal class PipeUtils
     {
         private const string s_windowsPipeRoot = @"\\.\pipe\";
-        private const string s_unixPipeRoot = "/tmp/";
+        internal const string s_unixPipeRoot = "/tmp/";
         private const string s_pipePrefix = "UiPathCdpBridge";
 
         /// <summary>

@@ -44,21 +44,19 @@ namespace WebAppDotNetHook.Browser.CefSharp.Wrappers
         /// </summary>
         public static object GetPropertyValue(object obj, string name)
         {
-            if (obj == null)
-            {
-                return null;
-            }
-            var type = obj.GetType();
-            var property = type.GetProperty(name, BindingFlags.Public | BindingFlags.Instance)
-                ?? type.GetInterfaces().Select(i => i.GetProperty(name)).FirstOrDefault(p => p != null);
-            return property?.GetValue(obj);
+            return obj == null ? null : FindProperty(obj, name)?.GetValue(obj);
         }
 
         public static bool HasProperty(object obj, string name)
         {
+            return FindProperty(obj, name) != null;
+        }
+
+        private static PropertyInfo FindProperty(object obj, string name)
+        {
             var type = obj.GetType();
-            return type.GetProperty(name, BindingFlags.Public | BindingFlags.Instance) != null
-                || type.GetInterfaces().Any(i => i.GetProperty(name) != null);
+            return type.GetProperty(name, BindingFlags.Public | BindingFlags.Instance)
+                ?? type.GetInterfaces().Select(i => i.GetProperty(name)).FirstOrDefault(p => p != null);
         }
     }
 
