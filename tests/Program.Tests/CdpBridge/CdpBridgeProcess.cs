@@ -1,4 +1,5 @@
 using System.Diagnostics;
+using System.Reflection;
 using UiPath.DriverCore.CdpBridgeClient.Utils;
 
 namespace Program.Tests.CdpBridge;
@@ -35,17 +36,9 @@ public sealed class CdpBridgeProcess : IDisposable
         return Process.Start(startInfo)!;
     }
 
-    /// <summary>CdpBridge's build output beside the tests' (artifacts layout, else bin layout).</summary>
-    static string CdpBridgeDll()
-    {
-        var here = AppContext.BaseDirectory.TrimEnd('/');
-        string[] candidates =
-        [
-            Path.GetFullPath(Path.Combine(here, "../../CdpBridge", Path.GetFileName(here), "CdpBridge.dll")),
-            Path.GetFullPath(Path.Combine(here, "../../../../../007_UiPath/bin", Path.GetFileName(Path.GetDirectoryName(here))!, Path.GetFileName(here), "CdpBridge.dll")),
-        ];
-        return candidates.FirstOrDefault(File.Exists) ?? throw new FileNotFoundException("CdpBridge.dll not built", candidates[0]);
-    }
+    /// <summary>CdpBridge's build output (its path is written into the test assembly by the build).</summary>
+    static string CdpBridgeDll() => typeof(CdpBridgeProcess).Assembly.GetCustomAttributes<AssemblyMetadataAttribute>()
+        .Single(a => a.Key == "CdpBridgeDll").Value!;
 
     /// <summary>The reply, or "" when CdpBridge closes the connection without one.</summary>
     public string Send(string json)

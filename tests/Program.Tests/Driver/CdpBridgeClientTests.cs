@@ -1,4 +1,5 @@
 using System.Diagnostics;
+using System.Reflection;
 using UiPath.Code.Shared.BrowserDefines;
 using UiPath.Code.Shared.NativeHostRequests;
 using UiPath.DriverCore.CdpBridgeClient.Services;
@@ -9,19 +10,9 @@ namespace Program.Tests.Driver;
 /// <summary>005's CdpBridge client against a CdpBridge (007) this test starts.</summary>
 public class CdpBridgeClientTests
 {
-    /// <summary>CDPBRIDGE_DLL, else CdpBridge's build output beside this test's (artifacts or bin layout).</summary>
-    static string CdpBridgeDll()
-    {
-        if (Environment.GetEnvironmentVariable("CDPBRIDGE_DLL") is { Length: > 0 } set)
-            return set;
-        var here = AppContext.BaseDirectory.TrimEnd('/');
-        string[] candidates =
-        [
-            Path.GetFullPath(Path.Combine(here, "../../CdpBridge", Path.GetFileName(here), "CdpBridge.dll")),
-            Path.GetFullPath(Path.Combine(here, "../../../../../007_UiPath/bin", Path.GetFileName(Path.GetDirectoryName(here))!, Path.GetFileName(here), "CdpBridge.dll")),
-        ];
-        return candidates.FirstOrDefault(File.Exists) ?? throw new FileNotFoundException("CdpBridge.dll not built", candidates[0]);
-    }
+    /// <summary>CdpBridge's build output (its path is written into the test assembly by the build).</summary>
+    static string CdpBridgeDll() => typeof(CdpBridgeClientTests).Assembly.GetCustomAttributes<AssemblyMetadataAttribute>()
+        .Single(a => a.Key == "CdpBridgeDll").Value!;
 
     [Fact]
     public async Task Client_FindsTheBridgeByItsPipe_StartsABrowser_AndReadsItsUserDataDir()
