@@ -6,7 +6,8 @@ namespace RecorderExample;
 /// <summary>
 /// Registers example windows with the UI-automation driver stand-in when Setup creates it, so that
 /// ValidateWindowExtension has windows to look at in a started program: one per branch of
-/// DriverTools.ValidateHwnd.
+/// DriverTools.ValidateHwnd; and an editor whose text field has the input focus, for the steps
+/// that TickRecorder reports.
 /// </summary>
 public class ExampleDesktopPlugin : IPlugin
 {
@@ -20,6 +21,8 @@ public class ExampleDesktopPlugin : IPlugin
         driver.RegisterWindow(0x1004, new UiElement("wnd").With("IsJavaWindow", true).With("jrepath", "/usr/lib/jvm/default"));
         driver.RegisterWindow(0x1005, new UiElement("wnd") { Strategy = UiSelectorStrategy.RelativeToWindow }
             .With("sapScriptingStatus", UiSapScriptingStatus.GuiNotInstalled));
+        var editor = driver.RegisterWindow(0x1006, new UiElement("wnd", ("app", "editor.exe"), ("title", "notes.txt")) { ScreenRect = [100, 100, 500, 400] });
+        driver.Focused = editor.Add(new UiElement("ctrl", ("role", "editable text")) { ScreenRect = [110, 130, 490, 390] });
     }
 
     public string Name => "ExampleDesktop";

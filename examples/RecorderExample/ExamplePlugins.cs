@@ -1,11 +1,14 @@
 using System.Diagnostics;
+using Recorder.Plugins;
+using UiPath;
 using UiPath.Recorder.Contracts;
 
 namespace RecorderExample;
 
 /// <summary>
 /// Reports the window of its own process when started, then one step every Interval, and every
-/// third step a screenshot entry, until stopped.
+/// third step a screenshot entry, until stopped. A step carries the selector and screen rectangle
+/// of the element that has the input focus, when the driver finds one.
 /// </summary>
 public class TickRecorder : IRecorder
 {
@@ -13,6 +16,12 @@ public class TickRecorder : IRecorder
     private readonly string _processName = Process.GetCurrentProcess().ProcessName;
     private Timer? _timer;
     private int _step;
+
+    private sealed class TaskMiningOptions : UiTaskMiningOptions
+    {
+        public UiTaskMiningFlags flags { get; set; } = UiTaskMiningFlags.TaskMiningFlag_GetSelector | UiTaskMiningFlags.TaskMiningFlag_GetScreenRectangle;
+        public IUiTaskMiningFilters? filters { get; set; }
+    }
 
     public Task Start(IRecordingSink sink, CancellationToken ct)
     {
@@ -26,6 +35,12 @@ public class TickRecorder : IRecorder
             var data = new RecordedData(RecordedDataKind.Steps, _processName);
             data.Properties["Step"] = step;
             data.Properties["Time"] = DateTime.UtcNow;
+            var focus = UiNodeWrapper.TaskMiningInfoFromInputFocus(new TaskMiningOptions());
+            if (!focus.HasError())
+            {
+                data.Properties["Selector"] = focus.Selector;
+                data.Properties["ScreenRect"] = focus.ScreenRect;
+            }
             sink.Report(data);
             if (step % 3 == 0)
             {

@@ -8,6 +8,7 @@ using static Program.Tests.Recorder.Recorders;
 
 namespace Program.Tests.Recorder;
 
+[Collection(TaskMiningInfoTests.InputFocus)]
 public class RecOperationTests
 {
     private static readonly string OwnProcess = Process.GetCurrentProcess().ProcessName;
@@ -24,6 +25,9 @@ public class RecOperationTests
         var step = JObject.Parse(callback.Steps.First());
         Assert.Equal(OwnProcess, (string?)step["ProcessName"]);
         Assert.Equal(1, (int?)step["Properties"]!["Count"]);
+        // the focused element of the example desktop, as UiNodeWrapper.TaskMiningInfoFromInputFocus gives it
+        Assert.Equal("<wnd app='editor.exe' title='notes.txt' /><ctrl role='editable text' />", (string?)step["Properties"]!["Selector"]);
+        Assert.Equal(new[] { 110, 130, 490, 390 }, step["Properties"]!["ScreenRect"]!.ToObject<int[]>());
 
         Assert.Equal(Result.Success, await recorder.Stop(default));
         await Task.Delay(200);

@@ -21,8 +21,9 @@ internal static class Recorders
     public static readonly string ExampleAssembly = Path.Combine(AppContext.BaseDirectory, "RecorderExample.dll");
     public const string TickRecorder = "RecorderExample.TickRecorder, RecorderExample";
     public const string StepCounter = "RecorderExample.StepCounterPlugin, RecorderExample";
+    public const string ExampleDesktop = "RecorderExample.ExampleDesktopPlugin, RecorderExample";
     public static readonly string ExampleConfig =
-        $$"""{"Assemblies":["{{ExampleAssembly}}"],"Types":["{{TickRecorder}}","{{StepCounter}}"]}""";
+        $$"""{"Assemblies":["{{ExampleAssembly}}"],"Types":["{{TickRecorder}}","{{StepCounter}}","{{ExampleDesktop}}"]}""";
 
     /// <summary>Serves a fresh bootstrapper endpoint (IpcServer.Run) on its own pipe and connects to it.</summary>
     public static async Task<(NamedPipeClient Client, IRecOperation Recorder, RecordingCallback Callback)> Connect(bool withCallback = true)
