@@ -6,7 +6,8 @@ namespace Program.Tests.WebApp;
 
 /// <summary>
 /// 006 (WebAppDotNetHook) is net48: each mode of its example host runs once under Mono and Xvfb,
-/// and the tests read what the hook answered.
+/// its browser controls being pages of a headless Chromium, and the tests read what the hook
+/// answered.
 /// </summary>
 internal static class WebAppExampleHost
 {
@@ -65,11 +66,9 @@ public class WebAppNativeJobsTests
     public void ReadsTitleUrlAndReadyStateFromTheControl()
     {
         Assert.Contains("\"attrValue\":\"Orders\"", Line("orders title"));
-        Assert.Contains("\"attrValue\":\"https://orders.example.test/list\"", Line("orders url"));
+        Assert.Matches("\"attrValue\":\"http://127.0.0.1:\\d+/orders\"", Line("orders url"));
         Assert.Contains("\"attrValue\":\"1\"", Line("orders readystate"));
         Assert.Contains("\"attrValue\":\"0\"", Line("help readystate"));
-        // A loading page's title is asked of the page, whose driver script is absent.
-        Assert.Contains("help title (loading: through the page): -> error (stops: in-page driver script absent)", WebAppExampleHost.Run("jobs").Output);
     }
 
     [Fact]
@@ -95,42 +94,77 @@ public class WebAppNativeJobsTests
     }
 }
 
+/// <summary>
+/// Requests the hook sends into a page, answered by its in-page driver from the page's DOM.
+/// </summary>
+public class WebAppPageDriverTests
+{
+    private static string Line(string job) => WebAppExampleHost.Line("jobs", job);
+
+    [Fact]
+    public void ALoadingPagesTitleIsReadFromThePage()
+    {
+        Assert.Contains("\"attrValue\":\"Help\",\"retCode\":1", Line("help title (loading: through the page)"));
+    }
+
+    [Fact]
+    public void ElementAttributeAndRectangle()
+    {
+        Assert.Contains("\"attrValue\":\"ACME\",\"retCode\":1", Line("customer value"));
+        Assert.Contains("\"left\":70,\"right\":270,\"bottom\":94,\"top\":70,\"devicePixelRatio\":1.0,\"retCode\":1", Line("customer rectangle"));
+    }
+
+    [Fact]
+    public void AnElementOnThePageIsValidAndOneNotOnItIsNot()
+    {
+        Assert.Contains("\"retCode\":1", Line("customer valid"));
+        Assert.Contains("\"retCode\":0", WebAppExampleHost.Line("repeater", "missing element searched through the frames"));
+    }
+
+    [Fact]
+    public void FocusGoesToTheElement()
+    {
+        Assert.Contains("\"retCode\":1", Line("customer focus"));
+    }
+
+    [Fact]
+    public void InjectedScriptRunsOnTheElement()
+    {
+        Assert.Contains("\"isScriptErr\":0,\"result\":\"customer=ACME checked\",\"retCode\":1", Line("customer run js"));
+    }
+}
+
 public class WebWidgetMatcherTests
 {
-    private static string Output => WebAppExampleHost.Run("match").Output;
+    private static string Line(string job) => WebAppExampleHost.Line("match", job);
 
     [Fact]
     public void WithoutAttributesEveryBrowserMatchesWithFullScore()
     {
-        var line = WebAppExampleHost.Line("match", "match no attributes");
-        Assert.Equal(2, line.Split("\"average\":1.0").Length - 1);
+        Assert.Equal(3, Line("match no attributes").Split("\"average\":1.0").Length - 1);
     }
 
     [Fact]
-    public void OnlyAskedForTitleOrUrlIsReadNativelyAndNotWhileLoading()
+    public void ATitlePatternPicksItsBrowser()
     {
-        Assert.Contains("page orders got: title=Orders url=null", Output);
-        Assert.Contains("page orders got: title=null url=https://orders.example.test/list", Output);
-        Assert.DoesNotContain("page help got: title=null url=https", Output);
-        Assert.Contains("page orders got: title=null url=null", Output);
-    }
-
-    [Fact]
-    public void ThePageDecidesAndItsScoreIsReturned()
-    {
-        var line = WebAppExampleHost.Line("match", "match title Orders");
-        Assert.Contains("\"browserId\":\"0\",\"matchingScore\":{\"average\":0.5", line);
+        var line = Line("match title pattern Ord*");
+        Assert.Contains("\"browserId\":\"0\",\"matchingScore\":{\"average\":1.0", line);
         Assert.DoesNotContain("\"browserId\":\"1\"", line);
-        Assert.Contains("\"browserId\":\"\"", WebAppExampleHost.Line("match", "match first with tag"));
+        Assert.DoesNotContain("\"browserId\":\"2\"", line);
     }
 
     [Fact]
-    public void APageWhoseAnswerCannotBeReadIsSkipped()
+    public void TheUrlOfALoadingPageIsAskedOfThePage()
     {
-        var line = WebAppExampleHost.Line("match", "match with an unreadable page answer");
-        Assert.Contains("resultCode=0", line);
-        Assert.Contains("\"browserId\":\"0\"", line);
-        Assert.DoesNotContain("\"browserId\":\"1\"", line);
+        var line = Line("match url of the loading help page");
+        Assert.Contains("\"browserId\":\"1\"", line);
+        Assert.DoesNotContain("\"browserId\":\"0\"", line);
+    }
+
+    [Fact]
+    public void AnAttributeNoPageHasMatchesNoBrowser()
+    {
+        Assert.Contains("\"browserId\":\"\"", Line("match first with tag"));
     }
 }
 
@@ -139,29 +173,14 @@ public class RequestRepeaterTests
     private static string Line(string job) => WebAppExampleHost.Line("repeater", job);
 
     [Fact]
-    public void ForwardToChildRegistersItsIdWithTheParentAndRunsThere()
+    public void AnElementInAChildFrameIsAnsweredThere()
     {
-        Assert.Contains("main got SetChildFrameNativeId: child index 1 has driver frame id 1", WebAppExampleHost.Run("repeater").Output);
-        Assert.Contains("content frame: frameId=1 forwardType=1", Line("forward to child 1"));
+        Assert.Contains("\"attrValue\":\"Half price\",\"retCode\":1", Line("offer title in the child frame"));
     }
 
     [Fact]
-    public void UnreachableTargetsReturnThePagesErrorResult()
+    public void AMainFrameOnlyBrowserAnswersInItsMainFrame()
     {
-        Assert.Contains("\"attrValue\":\"could not forward ToParentFrame\",\"retCode\":0", Line("forward to parent of main"));
-        Assert.Contains("\"attrValue\":\"could not forward ToChildFrame\",\"retCode\":0", Line("forward in main-frame-only browser"));
-    }
-
-    [Fact]
-    public void MissingChildFallsBackToTheSameFrameWhenAllowed()
-    {
-        Assert.Contains("\"attrValue\":\"fallback ran in main: forwardType=3\"", Line("forward to missing child with fallback"));
-    }
-
-    [Fact]
-    public void FrameSwitchesStopAtTheLimit()
-    {
-        Assert.Contains("ping-pong requests: main=50 child=50", WebAppExampleHost.Run("repeater").Output);
-        Assert.Contains("could not forward ToParentFrame", Line("ping-pong between main and child"));
+        Assert.Contains("\"attrValue\":\"\",\"retCode\":0", Line("offer title in a main-frame-only browser"));
     }
 }

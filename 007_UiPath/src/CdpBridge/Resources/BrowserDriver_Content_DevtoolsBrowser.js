@@ -1,4 +1,5 @@
-// In-page driver of CdpBridge, content world part.
+// In-page driver of CdpBridge (content world) and of the embedded browser hook (006, page world):
+// one file for both, each part reading its own init arguments.
 // CdpBridge evaluates this in each frame's isolated world, right after it has stored the init
 // arguments in window["g_uipath_devtools_args_<version>"]. It publishes
 // window["g_uipath_devtools_<version>"].ProcessRequest_JsonResponse(request, requestIdx), which
@@ -6,16 +7,25 @@
 // It answers, from the frame's DOM, the requests CdpBridge sends to content (its own and those its
 // handlers forward); every request is answered in the frame it was sent to, with no cross-frame
 // forwarding. Any other message id gets the failure code (retCode 0).
+// The hook (006) evaluates it in a frame's page world right after
+// window["g_uipath_embedded_args_<version>"] (BrowserDriver_Embedded_InitArgs); the embedded part at
+// the end publishes window["g_uipath_embedded_<hookType>_<version>"], whose
+// ProcessRequest_JsonResponse returns the response JSON text synchronously.
 // An element custom id is HtmlElementIdData JSON; its elementId is the element's DOM id. An empty
 // custom id, or one with an empty elementId (a tab), addresses the frame's document.
 (function () {
-    var ARGS_PREFIX = 'g_uipath_devtools_args_';
-    var argsKey = Object.keys(window).filter(function (k) { return k.indexOf(ARGS_PREFIX) === 0; })[0];
-    if (!argsKey) {
-        throw new Error(ARGS_PREFIX + '<version> is not set');
+    var DEVTOOLS_ARGS = 'g_uipath_devtools_args_', EMBEDDED_ARGS = 'g_uipath_embedded_args_';
+    function argsKeyWith(prefix) {
+        return Object.keys(window).filter(function (k) { return k.indexOf(prefix) === 0; })[0];
     }
-    var globalName = 'g_uipath_devtools_' + argsKey.substring(ARGS_PREFIX.length);
+    var embeddedKey = argsKeyWith(EMBEDDED_ARGS), argsKey = embeddedKey || argsKeyWith(DEVTOOLS_ARGS);
+    if (!argsKey) {
+        throw new Error(DEVTOOLS_ARGS + '<version> is not set');
+    }
     var args = window[argsKey];
+    var globalName = embeddedKey
+        ? 'g_uipath_embedded_' + args.webAppHookType + '_' + embeddedKey.substring(EMBEDDED_ARGS.length)
+        : 'g_uipath_devtools_' + argsKey.substring(DEVTOOLS_ARGS.length);
     if (window[globalName]) {
         return 'true';
     }
@@ -23,7 +33,7 @@
     // ENativeMessage values
     var MSG = {
         GetHtmlRectangle: 3, GetHtmlValue: 4, ClickHtmlElem: 5, WriteTextHtmlElem: 6,
-        GetHtmlAttribute: 9, IsHtmlElemValid: 14, NavigationCommand: 29,
+        GetHtmlAttribute: 9, IsHtmlElemValid: 14, SetFocusedHtmlElement: 19, InjectAndRunJs: 22, NavigationCommand: 29,
         GetAttributeForElements: 36, GetHtmlValueForElements: 37, IsHtmlPointVisible: 53,
         ScrollIntoViewAndWait: 94, GetCrossOriginFrameInfo: 96, BrowserMatchesWithAttributes: 100,
         GetRectangleForElements: 101, Devtools_SetElementAttribute: 126, GetDebuggerClickEvents: 130,
@@ -166,7 +176,10 @@
         Object.keys(map).forEach(function (key) {
             var attr = map[key];
             if (attr.isActive === false) return;
-            var score = matchScore(attr, getAttribute(document, attr.name || key));
+            var name = attr.name || key;
+            // the title and url that the caller read from the browser and sent along, if any
+            var given = (name === 'title' || name === 'url') ? req[name] : null;
+            var score = matchScore(attr, given !== undefined && given !== null ? given : getAttribute(document, name));
             if (score <= 0) isMatch = false;
             stats.count++;
             stats.sum += score;
@@ -432,7 +445,9 @@
         return (ids || []).map(function (id) { return fn(resolve(id)); });
     }
 
-    async function processRequest(req) {
+    // The answer from the frame's DOM (a promise for ScrollIntoViewAndWait); null for any other
+    // message id.
+    function answer(req) {
         switch (req.messageId) {
             case MSG.Devtools_SetElementAttribute: return setElementAttribute(req);
             case MSG.GetCrossOriginFrameInfo: return crossOriginFrameInfo();
@@ -476,13 +491,119 @@
             case MSG.GetDebuggerClickEvents: return clickEvents(req);
             case MSG.GetDebuggerMouseWheelEvents: return wheelEvents(req);
             case MSG.GetDebuggerKeyboardEvents: return keyboardEvents(req);
-            default: return { retCode: FAIL };
+            default: return null;
         }
     }
 
+    if (!embeddedKey) {
+        window[globalName] = {
+            ProcessRequest_JsonResponse: async function (req, requestIdx) {
+                return JSON.stringify((await answer(req)) || { retCode: FAIL });
+            }
+        };
+        return 'true';
+    }
+
+    // ---- Embedded part (006): the requests the hook sends into a page, answered synchronously. An
+    // element request whose element is not in this frame's DOM is forwarded (RequestRepeater carries
+    // it out): to the child frame registered for the element's frame id through
+    // SetChildFrameNativeId, else to the child frames by index, one after the other, and after the
+    // last one to the parent. The top frame that has searched them all answers here.
+    var ELEMENT_REQUESTS = [MSG.GetHtmlAttribute, MSG.GetHtmlRectangle, MSG.IsHtmlElemValid, MSG.SetFocusedHtmlElement, MSG.InjectAndRunJs];
+    var EMBEDDED_REQUESTS = ELEMENT_REQUESTS.concat([MSG.BrowserMatchesWithAttributes, MSG.SetChildFrameNativeId]);
+    // CrossFrameForwardType, FrameIdType.IndexInParent
+    var TO_PARENT = 0, TO_CHILD = 1, SAME_FRAME_FALLBACK = 3, INDEX_IN_PARENT = 0;
+
+    function setFocus(req) {
+        var el = resolve(req.customId);
+        if (!el || el === document || typeof el.focus !== 'function') return { retCode: FAIL };
+        el.focus();
+        return { retCode: document.activeElement === el ? SUCCESS : FAIL };
+    }
+
+    // jsCode is a function of (element, input); what it returns comes back as text.
+    function injectAndRunJs(req) {
+        var el = resolve(req.customId);
+        if (!el) return { retCode: FAIL, isScriptErr: 0, result: '' };
+        try {
+            var result = (0, eval)('(' + req.jsCode + ')')(el, req.input);
+            return { retCode: SUCCESS, isScriptErr: 0, result: result === undefined || result === null ? '' : String(result) };
+        } catch (e) {
+            return { retCode: SUCCESS, isScriptErr: 1, result: String(e) };
+        }
+    }
+
+    function childWithNativeId(id) {
+        var found = null;
+        childFrameNativeIds.forEach(function (nativeId, w) { if (nativeId === id) found = w; });
+        return found;
+    }
+
+    function indexOfChild(w) {
+        for (var i = 0; i < window.frames.length; i++) {
+            if (window.frames[i] === w) return i;
+        }
+        return -1;
+    }
+
+    // Where an element request goes: { type, index } or null to answer here.
+    function crossFrameTarget(req) {
+        var input = req.crossFrameInput || null, data = null;
+        try {
+            data = JSON.parse(req.customId);
+        } catch (e) { }
+        if (args.isSingleFrameMode || !data || !data.elementId || document.getElementById(data.elementId)
+            || (input && input.forwardType === SAME_FRAME_FALLBACK)) {
+            return null;
+        }
+        var fromChild = input && input.forwardType === TO_PARENT;
+        var registered = data.frameId !== args.currentFrameId ? childWithNativeId(data.frameId) : null;
+        if (registered && !fromChild && indexOfChild(registered) >= 0) {
+            return { type: TO_CHILD, index: indexOfChild(registered) };
+        }
+        var next = 0;
+        if (fromChild) {
+            var source = input.sourceFrameId ? childWithNativeId(input.sourceFrameId.frameId) : null;
+            next = source ? indexOfChild(source) + 1 : window.frames.length;
+        }
+        if (next < window.frames.length) return { type: TO_CHILD, index: next };
+        return window.parent !== window ? { type: TO_PARENT } : null;
+    }
+
+    // The request itself travels in customData; errorResult is the answer if it cannot be delivered.
+    function forward(req, target, requestIdx) {
+        var request = Object.assign({}, req);
+        delete request.crossFrameInput;
+        return {
+            crossFrameForward: {
+                header: {
+                    requestIdx: requestIdx, tabId: req.tabId, frameId: req.frameId, messageId: req.messageId,
+                    metadataFlags: req.metadataFlags, requestTimeout: req.requestTimeout, customId: req.customId
+                },
+                data: {
+                    forwardType: target.type, customData: request, errorResult: { retCode: FAIL },
+                    targetFrameId: target.type === TO_CHILD ? { identificationType: INDEX_IN_PARENT, childFrameIndexInParent: target.index } : null,
+                    canFallbackToSameFrame: true, delay: 0
+                }
+            }
+        };
+    }
+
+    function embeddedAnswer(req, requestIdx) {
+        if (req.crossFrameInput && req.crossFrameInput.customData) {
+            req = Object.assign({}, req.crossFrameInput.customData, { frameId: req.frameId, crossFrameInput: req.crossFrameInput });
+        }
+        if (EMBEDDED_REQUESTS.indexOf(req.messageId) < 0) return { retCode: FAIL };
+        var target = ELEMENT_REQUESTS.indexOf(req.messageId) >= 0 ? crossFrameTarget(req) : null;
+        if (target) return forward(req, target, requestIdx);
+        if (req.messageId === MSG.SetFocusedHtmlElement) return setFocus(req);
+        if (req.messageId === MSG.InjectAndRunJs) return injectAndRunJs(req);
+        return answer(req);
+    }
+
     window[globalName] = {
-        ProcessRequest_JsonResponse: async function (req, requestIdx) {
-            return JSON.stringify(await processRequest(req));
+        ProcessRequest_JsonResponse: function (req, requestIdx) {
+            return JSON.stringify(embeddedAnswer(req, requestIdx));
         }
     };
     return 'true';
