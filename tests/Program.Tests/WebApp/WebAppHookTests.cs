@@ -132,6 +132,14 @@ public class WebAppPageDriverTests
     {
         Assert.Contains("\"isScriptErr\":0,\"result\":\"customer=ACME checked\",\"retCode\":1", Line("customer run js"));
     }
+
+    [Fact]
+    public void AScriptThatThrowsOrDoesNotParseIsReportedAsSuch()
+    {
+        Assert.Contains("\"isScriptErr\":1,\"result\":\"Error: no luck\",\"retCode\":1", Line("customer run js that throws"));
+        // not sent on to the page: the hook's own answer (it passes RequestRetCode.Fail, 0, as isScriptErr)
+        Assert.Contains("\"isScriptErr\":0,\"result\":\"Malformed JS code: function (\",\"retCode\":1", Line("customer run malformed js"));
+    }
 }
 
 public class WebWidgetMatcherTests
