@@ -5,7 +5,7 @@ using System.Reflection;
 namespace Program.Tests.WebApp;
 
 /// <summary>
-/// 006 (WebAppDotNetHook) is net48: each mode of its example host runs once under Mono and Xvfb,
+/// 006 (WebAppDotNetHook) is net48: each mode of its example host runs once under Mono on an Xvfb display,
 /// its browser controls being pages of a headless Chromium, and the tests read what the hook
 /// answered.
 /// </summary>
@@ -22,20 +22,35 @@ internal static class WebAppExampleHost
         var exe = typeof(WebAppExampleHost).Assembly.GetCustomAttributes<AssemblyMetadataAttribute>()
             .Single(a => a.Key == "WebAppExampleExe").Value!;
         Assert.True(File.Exists(exe), $"example host not built: {exe}");
-        // xvfb-run -a takes the first free display from -n on; a random start keeps parallel runs apart.
-        var start = new ProcessStartInfo("xvfb-run", $"-a -n {Random.Shared.Next(100, 900)} mono \"{exe}\" {mode}")
+        var start = new ProcessStartInfo("mono", $"\"{exe}\" {mode}")
         {
             RedirectStandardOutput = true,
             RedirectStandardError = true,
             WorkingDirectory = Path.GetDirectoryName(exe)!,
         };
         start.Environment["MONO_IOMAP"] = "all";
+        start.Environment["DISPLAY"] = s_Display.Value;
         using var process = Process.Start(start)!;
         var stderr = process.StandardError.ReadToEndAsync();
         var output = process.StandardOutput.ReadToEnd();
         Assert.True(process.WaitForExit(120_000), "example host did not finish");
         return (process.ExitCode, output + stderr.Result);
     }
+
+    /// <summary>
+    /// One Xvfb for the runs, on a display number of this test process's own (from its id): X
+    /// servers that start or stop at the same moment on one number fail their clients. It writes
+    /// the number (-displayfd) once it accepts clients, and ends with the test process.
+    /// </summary>
+    private static readonly Lazy<string> s_Display = new(() =>
+    {
+        var xvfb = Process.Start(new ProcessStartInfo("Xvfb", $":{1000 + Environment.ProcessId % 30000} -displayfd 1 -screen 0 1280x1024x24 -nolisten tcp")
+        {
+            RedirectStandardOutput = true,
+        })!;
+        AppDomain.CurrentDomain.ProcessExit += (s, e) => xvfb.Kill();
+        return ":" + xvfb.StandardOutput.ReadLine();
+    });
 
     public static string Line(string mode, string job) =>
         Run(mode).Output.Split('\n').FirstOrDefault(l => l.StartsWith(job + ":")) ?? $"<no line for {job}>\n{Run(mode).Output}";
