@@ -69,7 +69,7 @@ namespace UiPath.SAP
                 request.Headers.Add("X-Org-Id", _organizationId);
                 request.Headers.Add("X-Tenant-Id", _tenantKey);
 
-                tokenTask.Wait(RESPONSE_TIMEOUT_MS); // wait for token
+                Task.WaitAny(new Task[] { tokenTask }, RESPONSE_TIMEOUT_MS); // wait for token
 
                 // Reading Result here is only reached after RanToCompletion, so it cannot block or
                 // throw for a fault.
@@ -87,7 +87,7 @@ namespace UiPath.SAP
                 {
                     Task<HttpResponseMessage> httpTask = httpClient.SendAsync(request);
 
-                    httpTask.Wait(RESPONSE_TIMEOUT_MS); // wait for http response
+                    Task.WaitAny(new Task[] { httpTask }, RESPONSE_TIMEOUT_MS); // wait for http response
 
                     if (httpTask.Status != TaskStatus.RanToCompletion)
                     {

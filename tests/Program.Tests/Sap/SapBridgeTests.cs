@@ -126,6 +126,10 @@ public class SapBridgeTests
         Assert.Equal(2, endpoint.Requests.Count);
 
         Assert.True(new SapLogEndpointWriter(new DesignTimeApi()).Write("not sent\n"));  // design time never posts
+
+        var closed = new LogEndpoint();
+        closed.Dispose();
+        Assert.False(new SapLogEndpointWriter(new RunTimeApi(closed.Url)).Write("record 3\n"));  // no connection: false, not a throw
     }
 
     sealed class DesignTimeApi : ISapIntegrationApiDesignTime { }
