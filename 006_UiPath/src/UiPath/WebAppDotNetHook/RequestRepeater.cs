@@ -23,15 +23,14 @@ namespace UiPath.WebAppDotNetHook
         /// </summary>
         const int s_MaxFwdRetryCount = 100;
         /// <summary>
-        /// Request ids are handed out in call order. The increment is not atomic, so concurrent
-        /// callers can get the same id.
+        /// Request ids are handed out in call order. The increment is atomic, so concurrent
+        /// callers never get the same id.
         /// </summary>
         private static int s_requestIdx = 0;
         public static async Task<RequestResultRaw> ExecuteScript(IFrame startFrame, string inputJson, TimeSpan? timeoutOpt = null)
         {
             var inputJsonV = inputJson;
-            var requestId = s_requestIdx;
-            ++s_requestIdx;
+            var requestId = Interlocked.Increment(ref s_requestIdx) - 1;
 
             // Both stay null when no timeout is given. The driver request then gets no time limit
             // and the budget check at the end of the loop is skipped.
@@ -168,7 +167,8 @@ namespace UiPath.WebAppDotNetHook
                     // native frame. On a same-frame repeat the current object is kept.
                     if (!Equals(targetFrame.GetNativeIdentifier(), currentFrame.GetNativeIdentifier()))
                     {
-                        currentFrame.Dispose();
+                        if (!ReferenceEquals(currentFrame, startFrame))
+                            currentFrame.Dispose();
                         currentFrame = targetFrame;
                     }
 
