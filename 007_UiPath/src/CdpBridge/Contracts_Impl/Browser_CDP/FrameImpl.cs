@@ -645,10 +645,10 @@ namespace UiPath.CdpBridge.Contracts_Impl.Browser_CDP
         private static async Task<CallBrowserDriverResult<JToken>> PingPongWithBrowserDriver(FrameImpl currentFrame, string requestJson, RequestTimeoutData timeoutData)
         {
             var maxRetries = 40; // limit to 40 retries for now
-            // The post-increment is not atomic, so two concurrent calls can get the same index.
+            // The increment is atomic, so two concurrent calls never get the same index.
             // The index is passed to the injected driver as the request's identity across
             // hand-offs.
-            var requestIdx = s_nextJsRequestIdx++;
+            var requestIdx = Interlocked.Increment(ref s_nextJsRequestIdx) - 1;
             try
             {
                 while (maxRetries > 0)
