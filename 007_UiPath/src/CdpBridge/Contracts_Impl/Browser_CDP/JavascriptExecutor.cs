@@ -185,8 +185,8 @@ internal class JavascriptExecutor
         else if (r.Type == "object")
         {
             // An object without a Value, for example one returned by reference, gives SUCCESS with
-            // a null response; ToObject also expects Value to be a JSON object.
-            return new CallBrowserDriverResult<JToken>(CallBrowserDriverReturnCode.SUCCESS, r.Value?.ToObject<JObject>());
+            // a null response; any other Value, such as an array or an object, is passed through as is.
+            return new CallBrowserDriverResult<JToken>(CallBrowserDriverReturnCode.SUCCESS, r.Value);
         }
         else
         {
