@@ -250,7 +250,7 @@ namespace UiPath.CdpBridge.Contracts_Impl.Browser_CDP.Protocol.DOMStorageDomain
                 }
             }
 
-            if ("DOMStorage.domStorageItemRemoved" == name)
+            else if ("DOMStorage.domStorageItemRemoved" == name)
             {
                 var obj = json.ToObject<DomStorageItemRemoved_Parameters>();
                 if (obj != null)
@@ -260,7 +260,7 @@ namespace UiPath.CdpBridge.Contracts_Impl.Browser_CDP.Protocol.DOMStorageDomain
                 }
             }
 
-            if ("DOMStorage.domStorageItemUpdated" == name)
+            else if ("DOMStorage.domStorageItemUpdated" == name)
             {
                 var obj = json.ToObject<DomStorageItemUpdated_Parameters>();
                 if (obj != null)
@@ -270,7 +270,7 @@ namespace UiPath.CdpBridge.Contracts_Impl.Browser_CDP.Protocol.DOMStorageDomain
                 }
             }
 
-            if ("DOMStorage.domStorageItemsCleared" == name)
+            else if ("DOMStorage.domStorageItemsCleared" == name)
             {
                 var obj = json.ToObject<DomStorageItemsCleared_Parameters>();
                 if (obj != null)
