@@ -1096,8 +1096,8 @@ namespace UiPath.CdpBridge.Contracts_Impl.Browser_CDP.Protocol
 			
 			/// <summary>
 			/// Compares the full event name against each known page event in turn, and deserializes
-			/// the JSON into the matching parameter type. The checks are independent ifs, not an
-			/// else-if chain.
+			/// the JSON into the matching parameter type. The checks form an else-if chain, so only
+			/// a name matching none of them is reported as unknown.
 			/// </summary>
 			private void EventDispatcher_Impl(ISession session, string name, JObject json)
 			{
@@ -1111,7 +1111,7 @@ namespace UiPath.CdpBridge.Contracts_Impl.Browser_CDP.Protocol
 						if (DomContentEventFired != null) DomContentEventFired.Invoke(session, args);
 					}
 				}
-				if ("Page.fileChooserOpened" == name)
+				else if ("Page.fileChooserOpened" == name)
 				{
 					var args = json.ToObject<FileChooserOpened_Parameters>();
 					if (args != null)
@@ -1119,7 +1119,7 @@ namespace UiPath.CdpBridge.Contracts_Impl.Browser_CDP.Protocol
 						if (FileChooserOpened != null) FileChooserOpened.Invoke(session, args);
 					}
 				}
-				if ("Page.frameAttached" == name)
+				else if ("Page.frameAttached" == name)
 				{
 					var args = json.ToObject<FrameAttached_Parameters>();
 					if (args != null)
@@ -1127,7 +1127,7 @@ namespace UiPath.CdpBridge.Contracts_Impl.Browser_CDP.Protocol
 						if (FrameAttached != null) FrameAttached.Invoke(session, args);
 					}
 				}
-				if ("Page.frameClearedScheduledNavigation" == name)
+				else if ("Page.frameClearedScheduledNavigation" == name)
 				{
 					var args = json.ToObject<FrameClearedScheduledNavigation_Parameters>();
 					if (args != null)
@@ -1135,7 +1135,7 @@ namespace UiPath.CdpBridge.Contracts_Impl.Browser_CDP.Protocol
 						if (FrameClearedScheduledNavigation != null) FrameClearedScheduledNavigation.Invoke(session, args);
 					}
 				}
-				if ("Page.frameDetached" == name)
+				else if ("Page.frameDetached" == name)
 				{
 					var args = json.ToObject<FrameDetached_Parameters>();
 					if (args != null)
@@ -1143,7 +1143,7 @@ namespace UiPath.CdpBridge.Contracts_Impl.Browser_CDP.Protocol
 						if (FrameDetached != null) FrameDetached.Invoke(session, args);
 					}
 				}
-				if ("Page.frameSubtreeWillBeDetached" == name)
+				else if ("Page.frameSubtreeWillBeDetached" == name)
 				{
 					var args = json.ToObject<FrameSubtreeWillBeDetached_Parameters>();
 					if (args != null)
@@ -1151,7 +1151,7 @@ namespace UiPath.CdpBridge.Contracts_Impl.Browser_CDP.Protocol
 						if (FrameSubtreeWillBeDetached != null) FrameSubtreeWillBeDetached.Invoke(session, args);
 					}
 				}
-				if ("Page.frameNavigated" == name)
+				else if ("Page.frameNavigated" == name)
 				{
 					var args = json.ToObject<FrameNavigated_Parameters>();
 					if (args != null)
@@ -1159,7 +1159,7 @@ namespace UiPath.CdpBridge.Contracts_Impl.Browser_CDP.Protocol
 						if (FrameNavigated != null) FrameNavigated.Invoke(session, args);
 					}
 				}
-				if ("Page.documentOpened" == name)
+				else if ("Page.documentOpened" == name)
 				{
 					var args = json.ToObject<DocumentOpened_Parameters>();
 					if (args != null)
@@ -1167,7 +1167,7 @@ namespace UiPath.CdpBridge.Contracts_Impl.Browser_CDP.Protocol
 						if (DocumentOpened != null) DocumentOpened.Invoke(session, args);
 					}
 				}
-				if ("Page.frameResized" == name)
+				else if ("Page.frameResized" == name)
 				{
 					var args = json.ToObject<FrameResized_Parameters>();
 					if (args != null)
@@ -1175,7 +1175,7 @@ namespace UiPath.CdpBridge.Contracts_Impl.Browser_CDP.Protocol
 						if (FrameResized != null) FrameResized.Invoke(session, args);
 					}
 				}
-				if ("Page.frameStartedNavigating" == name)
+				else if ("Page.frameStartedNavigating" == name)
 				{
 					var args = json.ToObject<FrameStartedNavigating_Parameters>();
 					if (args != null)
@@ -1183,7 +1183,7 @@ namespace UiPath.CdpBridge.Contracts_Impl.Browser_CDP.Protocol
 						if (FrameStartedNavigating != null) FrameStartedNavigating.Invoke(session, args);
 					}
 				}
-				if ("Page.frameRequestedNavigation" == name)
+				else if ("Page.frameRequestedNavigation" == name)
 				{
 					var args = json.ToObject<FrameRequestedNavigation_Parameters>();
 					if (args != null)
@@ -1191,7 +1191,7 @@ namespace UiPath.CdpBridge.Contracts_Impl.Browser_CDP.Protocol
 						if (FrameRequestedNavigation != null) FrameRequestedNavigation.Invoke(session, args);
 					}
 				}
-				if ("Page.frameScheduledNavigation" == name)
+				else if ("Page.frameScheduledNavigation" == name)
 				{
 					var args = json.ToObject<FrameScheduledNavigation_Parameters>();
 					if (args != null)
@@ -1199,7 +1199,7 @@ namespace UiPath.CdpBridge.Contracts_Impl.Browser_CDP.Protocol
 						if (FrameScheduledNavigation != null) FrameScheduledNavigation.Invoke(session, args);
 					}
 				}
-				if ("Page.frameStartedLoading" == name)
+				else if ("Page.frameStartedLoading" == name)
 				{
 					var args = json.ToObject<FrameStartedLoading_Parameters>();
 					if (args != null)
@@ -1207,7 +1207,7 @@ namespace UiPath.CdpBridge.Contracts_Impl.Browser_CDP.Protocol
 						if (FrameStartedLoading != null) FrameStartedLoading.Invoke(session, args);
 					}
 				}
-				if ("Page.frameStoppedLoading" == name)
+				else if ("Page.frameStoppedLoading" == name)
 				{
 					var args = json.ToObject<FrameStoppedLoading_Parameters>();
 					if (args != null)
@@ -1215,7 +1215,7 @@ namespace UiPath.CdpBridge.Contracts_Impl.Browser_CDP.Protocol
 						if (FrameStoppedLoading != null) FrameStoppedLoading.Invoke(session, args);
 					}
 				}
-				if ("Page.downloadWillBegin" == name)
+				else if ("Page.downloadWillBegin" == name)
 				{
 					var args = json.ToObject<DownloadWillBegin_Parameters>();
 					if (args != null)
@@ -1223,7 +1223,7 @@ namespace UiPath.CdpBridge.Contracts_Impl.Browser_CDP.Protocol
 						if (DownloadWillBegin != null) DownloadWillBegin.Invoke(session, args);
 					}
 				}
-				if ("Page.downloadProgress" == name)
+				else if ("Page.downloadProgress" == name)
 				{
 					var args = json.ToObject<DownloadProgress_Parameters>();
 					if (args != null)
@@ -1231,7 +1231,7 @@ namespace UiPath.CdpBridge.Contracts_Impl.Browser_CDP.Protocol
 						if (DownloadProgress != null) DownloadProgress.Invoke(session, args);
 					}
 				}
-				if ("Page.interstitialHidden" == name)
+				else if ("Page.interstitialHidden" == name)
 				{
 					var args = json.ToObject<InterstitialHidden_Parameters>();
 					if (args != null)
@@ -1239,7 +1239,7 @@ namespace UiPath.CdpBridge.Contracts_Impl.Browser_CDP.Protocol
 						if (InterstitialHidden != null) InterstitialHidden.Invoke(session, args);
 					}
 				}
-				if ("Page.interstitialShown" == name)
+				else if ("Page.interstitialShown" == name)
 				{
 					var args = json.ToObject<InterstitialShown_Parameters>();
 					if (args != null)
@@ -1247,7 +1247,7 @@ namespace UiPath.CdpBridge.Contracts_Impl.Browser_CDP.Protocol
 						if (InterstitialShown != null) InterstitialShown.Invoke(session, args);
 					}
 				}
-				if ("Page.javascriptDialogClosed" == name)
+				else if ("Page.javascriptDialogClosed" == name)
 				{
 					var args = json.ToObject<JavascriptDialogClosed_Parameters>();
 					if (args != null)
@@ -1255,7 +1255,7 @@ namespace UiPath.CdpBridge.Contracts_Impl.Browser_CDP.Protocol
 						if (JavascriptDialogClosed != null) JavascriptDialogClosed.Invoke(session, args);
 					}
 				}
-				if ("Page.javascriptDialogOpening" == name)
+				else if ("Page.javascriptDialogOpening" == name)
 				{
 					var args = json.ToObject<JavascriptDialogOpening_Parameters>();
 					if (args != null)
@@ -1263,7 +1263,7 @@ namespace UiPath.CdpBridge.Contracts_Impl.Browser_CDP.Protocol
 						if (JavascriptDialogOpening != null) JavascriptDialogOpening.Invoke(session, args);
 					}
 				}
-				if ("Page.lifecycleEvent" == name)
+				else if ("Page.lifecycleEvent" == name)
 				{
 					var args = json.ToObject<LifecycleEvent_Parameters>();
 					if (args != null)
@@ -1271,7 +1271,7 @@ namespace UiPath.CdpBridge.Contracts_Impl.Browser_CDP.Protocol
 						if (LifecycleEvent != null) LifecycleEvent.Invoke(session, args);
 					}
 				}
-				if ("Page.backForwardCacheNotUsed" == name)
+				else if ("Page.backForwardCacheNotUsed" == name)
 				{
 					var args = json.ToObject<BackForwardCacheNotUsed_Parameters>();
 					if (args != null)
@@ -1279,7 +1279,7 @@ namespace UiPath.CdpBridge.Contracts_Impl.Browser_CDP.Protocol
 						if (BackForwardCacheNotUsed != null) BackForwardCacheNotUsed.Invoke(session, args);
 					}
 				}
-				if ("Page.loadEventFired" == name)
+				else if ("Page.loadEventFired" == name)
 				{
 					var args = json.ToObject<LoadEventFired_Parameters>();
 					if (args != null)
@@ -1287,7 +1287,7 @@ namespace UiPath.CdpBridge.Contracts_Impl.Browser_CDP.Protocol
 						if (LoadEventFired != null) LoadEventFired.Invoke(session, args);
 					}
 				}
-				if ("Page.navigatedWithinDocument" == name)
+				else if ("Page.navigatedWithinDocument" == name)
 				{
 					var args = json.ToObject<NavigatedWithinDocument_Parameters>();
 					if (args != null)
@@ -1295,7 +1295,7 @@ namespace UiPath.CdpBridge.Contracts_Impl.Browser_CDP.Protocol
 						if (NavigatedWithinDocument != null) NavigatedWithinDocument.Invoke(session, args);
 					}
 				}
-				if ("Page.screencastFrame" == name)
+				else if ("Page.screencastFrame" == name)
 				{
 					var args = json.ToObject<ScreencastFrame_Parameters>();
 					if (args != null)
@@ -1303,7 +1303,7 @@ namespace UiPath.CdpBridge.Contracts_Impl.Browser_CDP.Protocol
 						if (ScreencastFrame != null) ScreencastFrame.Invoke(session, args);
 					}
 				}
-				if ("Page.screencastVisibilityChanged" == name)
+				else if ("Page.screencastVisibilityChanged" == name)
 				{
 					var args = json.ToObject<ScreencastVisibilityChanged_Parameters>();
 					if (args != null)
@@ -1311,7 +1311,7 @@ namespace UiPath.CdpBridge.Contracts_Impl.Browser_CDP.Protocol
 						if (ScreencastVisibilityChanged != null) ScreencastVisibilityChanged.Invoke(session, args);
 					}
 				}
-				if ("Page.windowOpen" == name)
+				else if ("Page.windowOpen" == name)
 				{
 					var args = json.ToObject<WindowOpen_Parameters>();
 					if (args != null)
@@ -1319,7 +1319,7 @@ namespace UiPath.CdpBridge.Contracts_Impl.Browser_CDP.Protocol
 						if (WindowOpen != null) WindowOpen.Invoke(session, args);
 					}
 				}
-				if ("Page.compilationCacheProduced" == name)
+				else if ("Page.compilationCacheProduced" == name)
 				{
 					var args = json.ToObject<CompilationCacheProduced_Parameters>();
 					if (args != null)
