@@ -817,7 +817,7 @@ namespace UiPath.CdpBridge.Contracts_Impl.Browser_CDP.Protocol.StorageDomain
                 }
             }
 
-            if ("Storage.cacheStorageListUpdated" == name)
+            else if ("Storage.cacheStorageListUpdated" == name)
             {
                 CacheStorageListUpdated_Parameters? evt = ((JToken)json).ToObject<CacheStorageListUpdated_Parameters>();
                 if (evt is not null)
@@ -826,7 +826,7 @@ namespace UiPath.CdpBridge.Contracts_Impl.Browser_CDP.Protocol.StorageDomain
                 }
             }
 
-            if ("Storage.indexedDBContentUpdated" == name)
+            else if ("Storage.indexedDBContentUpdated" == name)
             {
                 IndexedDBContentUpdated_Parameters? evt = ((JToken)json).ToObject<IndexedDBContentUpdated_Parameters>();
                 if (evt is not null)
@@ -835,7 +835,7 @@ namespace UiPath.CdpBridge.Contracts_Impl.Browser_CDP.Protocol.StorageDomain
                 }
             }
 
-            if ("Storage.indexedDBListUpdated" == name)
+            else if ("Storage.indexedDBListUpdated" == name)
             {
                 IndexedDBListUpdated_Parameters? evt = ((JToken)json).ToObject<IndexedDBListUpdated_Parameters>();
                 if (evt is not null)
@@ -844,7 +844,7 @@ namespace UiPath.CdpBridge.Contracts_Impl.Browser_CDP.Protocol.StorageDomain
                 }
             }
 
-            if ("Storage.interestGroupAccessed" == name)
+            else if ("Storage.interestGroupAccessed" == name)
             {
                 InterestGroupAccessed_Parameters? evt = ((JToken)json).ToObject<InterestGroupAccessed_Parameters>();
                 if (evt is not null)
@@ -853,7 +853,7 @@ namespace UiPath.CdpBridge.Contracts_Impl.Browser_CDP.Protocol.StorageDomain
                 }
             }
 
-            if ("Storage.interestGroupAuctionEventOccurred" == name)
+            else if ("Storage.interestGroupAuctionEventOccurred" == name)
             {
                 InterestGroupAuctionEventOccurred_Parameters? evt = ((JToken)json).ToObject<InterestGroupAuctionEventOccurred_Parameters>();
                 if (evt is not null)
@@ -862,7 +862,7 @@ namespace UiPath.CdpBridge.Contracts_Impl.Browser_CDP.Protocol.StorageDomain
                 }
             }
 
-            if ("Storage.interestGroupAuctionNetworkRequestCreated" == name)
+            else if ("Storage.interestGroupAuctionNetworkRequestCreated" == name)
             {
                 InterestGroupAuctionNetworkRequestCreated_Parameters? evt = ((JToken)json).ToObject<InterestGroupAuctionNetworkRequestCreated_Parameters>();
                 if (evt is not null)
@@ -871,7 +871,7 @@ namespace UiPath.CdpBridge.Contracts_Impl.Browser_CDP.Protocol.StorageDomain
                 }
             }
 
-            if ("Storage.sharedStorageAccessed" == name)
+            else if ("Storage.sharedStorageAccessed" == name)
             {
                 SharedStorageAccessed_Parameters? evt = ((JToken)json).ToObject<SharedStorageAccessed_Parameters>();
                 if (evt is not null)
@@ -880,7 +880,7 @@ namespace UiPath.CdpBridge.Contracts_Impl.Browser_CDP.Protocol.StorageDomain
                 }
             }
 
-            if ("Storage.storageBucketCreatedOrUpdated" == name)
+            else if ("Storage.storageBucketCreatedOrUpdated" == name)
             {
                 StorageBucketCreatedOrUpdated_Parameters? evt = ((JToken)json).ToObject<StorageBucketCreatedOrUpdated_Parameters>();
                 if (evt is not null)
@@ -889,7 +889,7 @@ namespace UiPath.CdpBridge.Contracts_Impl.Browser_CDP.Protocol.StorageDomain
                 }
             }
 
-            if ("Storage.storageBucketDeleted" == name)
+            else if ("Storage.storageBucketDeleted" == name)
             {
                 StorageBucketDeleted_Parameters? evt = ((JToken)json).ToObject<StorageBucketDeleted_Parameters>();
                 if (evt is not null)
@@ -898,7 +898,7 @@ namespace UiPath.CdpBridge.Contracts_Impl.Browser_CDP.Protocol.StorageDomain
                 }
             }
 
-            if ("Storage.attributionReportingSourceRegistered" == name)
+            else if ("Storage.attributionReportingSourceRegistered" == name)
             {
                 AttributionReportingSourceRegistered_Parameters? evt = ((JToken)json).ToObject<AttributionReportingSourceRegistered_Parameters>();
                 if (evt is not null)
@@ -907,7 +907,7 @@ namespace UiPath.CdpBridge.Contracts_Impl.Browser_CDP.Protocol.StorageDomain
                 }
             }
 
-            if ("Storage.attributionReportingTriggerRegistered" == name)
+            else if ("Storage.attributionReportingTriggerRegistered" == name)
             {
                 AttributionReportingTriggerRegistered_Parameters? evt = ((JToken)json).ToObject<AttributionReportingTriggerRegistered_Parameters>();
                 if (evt is not null)
@@ -916,7 +916,7 @@ namespace UiPath.CdpBridge.Contracts_Impl.Browser_CDP.Protocol.StorageDomain
                 }
             }
 
-            if ("Storage.attributionReportingReportSent" == name)
+            else if ("Storage.attributionReportingReportSent" == name)
             {
                 AttributionReportingReportSent_Parameters? evt = ((JToken)json).ToObject<AttributionReportingReportSent_Parameters>();
                 if (evt is not null)
