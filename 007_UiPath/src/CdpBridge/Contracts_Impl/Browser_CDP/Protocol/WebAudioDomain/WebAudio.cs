@@ -145,9 +145,8 @@ namespace UiPath.CdpBridge.Contracts_Impl.Browser_CDP.Protocol.WebAudioDomain
         /// </summary>
         public event Action<ISession, NodeParamDisconnected_Parameters> NodeParamDisconnected;
         /// <summary>
-        /// Raised with the raw name and JSON for "WebAudio." events that are not handled by the
-        /// final branch. With the dispatcher shape below, that includes every event type except
-        /// nodeParamDisconnected.
+        /// Raised with the raw name and JSON for "WebAudio." events that are not handled by any
+        /// branch of the dispatcher below.
         /// </summary>
         public event Action<ISession, string, JObject> UnknownEventEncountered;
         /// <summary>
@@ -192,12 +191,12 @@ namespace UiPath.CdpBridge.Contracts_Impl.Browser_CDP.Protocol.WebAudioDomain
             {
                 var ev = ((JToken)json).ToObject<ContextCreated_Parameters>();
 
-                // A payload that converts to null is dropped for the typed event but still falls
-                // through to the unknown-event call.
+                // A payload that converts to null is dropped for the typed event.
                 if (null != ev)
                 {
                     ContextCreated?.Invoke(session, ev);
                 }
+                return;
 
             }
 			
@@ -209,6 +208,7 @@ namespace UiPath.CdpBridge.Contracts_Impl.Browser_CDP.Protocol.WebAudioDomain
                 {
                     ContextWillBeDestroyed?.Invoke(session, ev);
                 }
+                return;
 
             }
 			
@@ -220,6 +220,7 @@ namespace UiPath.CdpBridge.Contracts_Impl.Browser_CDP.Protocol.WebAudioDomain
                 {
                     ContextChanged?.Invoke(session, ev);
                 }
+                return;
 
             }
 			
@@ -231,6 +232,7 @@ namespace UiPath.CdpBridge.Contracts_Impl.Browser_CDP.Protocol.WebAudioDomain
                 {
                     AudioListenerCreated?.Invoke(session, ev);
                 }
+                return;
 
             }
 			
@@ -242,6 +244,7 @@ namespace UiPath.CdpBridge.Contracts_Impl.Browser_CDP.Protocol.WebAudioDomain
                 {
                     AudioListenerWillBeDestroyed?.Invoke(session, ev);
                 }
+                return;
 
             }
 			
@@ -253,6 +256,7 @@ namespace UiPath.CdpBridge.Contracts_Impl.Browser_CDP.Protocol.WebAudioDomain
                 {
                     AudioNodeCreated?.Invoke(session, ev);
                 }
+                return;
 
             }
 			
@@ -264,6 +268,7 @@ namespace UiPath.CdpBridge.Contracts_Impl.Browser_CDP.Protocol.WebAudioDomain
                 {
                     AudioNodeWillBeDestroyed?.Invoke(session, ev);
                 }
+                return;
 
             }
 			
@@ -275,6 +280,7 @@ namespace UiPath.CdpBridge.Contracts_Impl.Browser_CDP.Protocol.WebAudioDomain
                 {
                     AudioParamCreated?.Invoke(session, ev);
                 }
+                return;
 
             }
 			
@@ -286,6 +292,7 @@ namespace UiPath.CdpBridge.Contracts_Impl.Browser_CDP.Protocol.WebAudioDomain
                 {
                     AudioParamWillBeDestroyed?.Invoke(session, ev);
                 }
+                return;
 
             }
 			
@@ -297,6 +304,7 @@ namespace UiPath.CdpBridge.Contracts_Impl.Browser_CDP.Protocol.WebAudioDomain
                 {
                     NodesConnected?.Invoke(session, ev);
                 }
+                return;
 
             }
 			
@@ -308,6 +316,7 @@ namespace UiPath.CdpBridge.Contracts_Impl.Browser_CDP.Protocol.WebAudioDomain
                 {
                     NodesDisconnected?.Invoke(session, ev);
                 }
+                return;
 
             }
 			
@@ -319,6 +328,7 @@ namespace UiPath.CdpBridge.Contracts_Impl.Browser_CDP.Protocol.WebAudioDomain
                 {
                     NodeParamConnected?.Invoke(session, ev);
                 }
+                return;
 
             }
 			
@@ -331,15 +341,13 @@ namespace UiPath.CdpBridge.Contracts_Impl.Browser_CDP.Protocol.WebAudioDomain
                     NodeParamDisconnected?.Invoke(session, ev);
                 }
 
-                // Only nodeParamDisconnected returns early. Every other recognised name also
-                // reaches UnknownEventEncountered after its typed event.
+                // Every recognised name returns after its typed event.
                 return;
 
             }
 
 
-            // Reached for unrecognised names and for all recognised names except the one that
-            // returns above.
+            // Reached only for unrecognised names.
             UnknownEventEncountered?.Invoke(session, name, json);
         }
     }
