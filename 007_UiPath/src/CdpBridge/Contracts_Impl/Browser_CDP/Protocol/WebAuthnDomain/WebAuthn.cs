@@ -365,7 +365,7 @@ namespace UiPath.CdpBridge.Contracts_Impl.Browser_CDP.Protocol.WebAuthnDomain
         public event Action<ISession, CredentialUpdated_Parameters> CredentialUpdated;
         public event Action<ISession, CredentialAsserted_Parameters> CredentialAsserted;
         /// <summary>
-        /// Raised for names that start with "WebAuthn." but are not matched by the final branch of
+        /// Raised for names that start with "WebAuthn." but are not matched by any branch of
         /// the dispatcher, together with the raw JSON.
         /// </summary>
         public event Action<ISession, string, JObject> UnknownEventEncountered;
@@ -404,9 +404,8 @@ namespace UiPath.CdpBridge.Contracts_Impl.Browser_CDP.Protocol.WebAuthnDomain
         private void EventDispatcher_Impl(ISession session, string name, JObject json)
         {    
 
-            // These name checks are separate ifs rather than else-ifs. Only the credentialAsserted
-            // branch returns, so a credentialAdded, credentialDeleted or credentialUpdated event
-            // also reaches the UnknownEventEncountered call at the end.
+            // These name checks are separate ifs rather than else-ifs. Each matched branch
+            // returns, so only unmatched names reach the UnknownEventEncountered call at the end.
             if ("WebAuthn.credentialAdded" == name) 
             {
                 var ev = ((JToken)json).ToObject<CredentialAdded_Parameters>();
@@ -417,6 +416,7 @@ namespace UiPath.CdpBridge.Contracts_Impl.Browser_CDP.Protocol.WebAuthnDomain
                     CredentialAdded?.Invoke(session, ev);
                 }
 
+                return;
             }
 			
             if ("WebAuthn.credentialDeleted" == name) 
@@ -428,6 +428,7 @@ namespace UiPath.CdpBridge.Contracts_Impl.Browser_CDP.Protocol.WebAuthnDomain
                     CredentialDeleted?.Invoke(session, ev);
                 }
 
+                return;
             }
 			
             if ("WebAuthn.credentialUpdated" == name) 
@@ -439,6 +440,7 @@ namespace UiPath.CdpBridge.Contracts_Impl.Browser_CDP.Protocol.WebAuthnDomain
                     CredentialUpdated?.Invoke(session, ev);
                 }
 
+                return;
             }
 			
             if ("WebAuthn.credentialAsserted" == name) 
@@ -450,7 +452,7 @@ namespace UiPath.CdpBridge.Contracts_Impl.Browser_CDP.Protocol.WebAuthnDomain
                     CredentialAsserted?.Invoke(session, ev);
                 }
 
-                // This return is the only path that skips UnknownEventEncountered.
+                // This return skips UnknownEventEncountered.
                 return;
 
             }
