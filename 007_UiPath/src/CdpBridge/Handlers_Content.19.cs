@@ -55,7 +55,7 @@ internal partial class Handlers_Content : IRequestDispatcher
         }
 
         // Any other platform is treated as Windows.
-        var platformOs = Environment.OSVersion.Platform switch
+        var platformOs = OperatingSystem.IsMacOS() ? PlatformOs.Mac : Environment.OSVersion.Platform switch
         {
             PlatformID.Win32NT => PlatformOs.Windows,
             PlatformID.Unix => PlatformOs.Linux,
