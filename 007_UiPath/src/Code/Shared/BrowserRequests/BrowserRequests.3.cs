@@ -31,7 +31,7 @@ internal class SetPageWorldCodeRequest : BaseRequest
         set;
     } = string.Empty;
 
-    public SetPageWorldCodeRequest() { }
+    public SetPageWorldCodeRequest() : base( s_Id, s_MetadataFlags, s_Timeout ) { }
 
     public SetPageWorldCodeRequest( string pageWorldCode ) : base( s_Id, s_MetadataFlags, s_Timeout )
     {
