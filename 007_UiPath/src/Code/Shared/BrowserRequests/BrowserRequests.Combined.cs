@@ -396,6 +396,7 @@ namespace UiPath.Code.Shared.BrowserRequests
         public int RequestIdToRecover { get; set; }
 
         public RecoverLostMessageRequest()
+            : this(0)
         {
         }
 
