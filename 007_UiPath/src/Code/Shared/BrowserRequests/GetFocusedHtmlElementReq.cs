@@ -19,7 +19,7 @@ internal class FromFocusRequest : BaseRequest
 }
 
 
-internal class GetFocusedHtmlElementRequest : FromFocusResponse
+internal class GetFocusedHtmlElementRequest : FromFocusRequest
 {
 }
 
