@@ -39,7 +39,7 @@ namespace UiPath.Code.Shared.BrowserRequests
         {
         }
 
-        public GetTextFromRectangleRequest(Bounds bounds)
+        public GetTextFromRectangleRequest(Bounds bounds) : base(s_Id, s_MetadataFlags, s_Timeout)
         {
             Bounds = bounds;
         }
