@@ -246,7 +246,7 @@ namespace UiPath.Code.Shared.RemoteRequests
 
     class BrowserTakeScreenShotFullPageResponse : BaseHResultResponse
     {
-        CComBSTR ScreenShot { get; set; } = new CComBSTR();
+        public CComBSTR ScreenShot { get; set; } = new CComBSTR();
     }
 
     [CppConstructorValue("RequestId", RemoteDriverRequest.StartLogging)]
