@@ -5,6 +5,7 @@ using static UiPath.UiBrowserDriverRequestsExecutor;
 namespace Program.Tests.Driver;
 
 /// <summary>005's async wrappers over the driver, run on the driver stand-in with windows registered here.</summary>
+[Collection(Program.Tests.Recorder.TaskMiningInfoTests.InputFocus)]
 public class DriverWrapperTests : IDisposable
 {
     static int s_hwnd = 0x5000;
