@@ -116,16 +116,15 @@ namespace UiPath.WebAppDotNetHook
                         }
                     }
 
-                    // Although it is named sourceFrameId, this holds the target frame's driver id.
-                    // It becomes the frame id for the repeated request.
-                    double sourceFrameId = targetFrame.DriverFrameId;
+                    // The target frame's driver id becomes the frame id for the repeated request.
+                    double targetFrameDriverId = targetFrame.DriverFrameId;
                     var targetFrameId = driverResult.FrameId;
 
                     if (forward?.Data?.ForwardType == CrossFrameForwardType.ToChildFrame && forward.Data?.TargetFrameId?.ChildFrameIndexInParent != null)
                     {
                         // When forwarding to target childFrame we will know the exact frameIdxInParent when the child frame will be response after forwarding back to server.
                         // Storing this in the returned frameId field, because it will be forwarded from the child-frame back to the server.
-                        var msg = new SetChildFrameNativeIdRequest(forward.Header.TabId, currentFrame.DriverFrameId, new TargetFrameId(FrameIdType.IndexInParent, forward?.Data?.TargetFrameId?.ChildFrameIndexInParent), sourceFrameId);
+                        var msg = new SetChildFrameNativeIdRequest(forward.Header.TabId, currentFrame.DriverFrameId, new TargetFrameId(FrameIdType.IndexInParent, forward?.Data?.TargetFrameId?.ChildFrameIndexInParent), targetFrameDriverId);
                         // Failing to register the child id is only logged. Forwarding goes ahead
                         // either way.
                         bool success = false;
@@ -142,7 +141,7 @@ namespace UiPath.WebAppDotNetHook
                         }
                         if (!success)
                         {
-                            WebAppLogger.Error($"Could not set child-native-id {sourceFrameId} (refering to frame with index {forward?.Data?.TargetFrameId?.ChildFrameIndexInParent} in frame with id {currentFrame.DriverFrameId}). Continuing.");
+                            WebAppLogger.Error($"Could not set child-native-id {targetFrameDriverId} (refering to frame with index {forward?.Data?.TargetFrameId?.ChildFrameIndexInParent} in frame with id {currentFrame.DriverFrameId}). Continuing.");
                         }
                     }
 
@@ -153,7 +152,7 @@ namespace UiPath.WebAppDotNetHook
                         targetFrameId = new TargetFrameId(FrameIdType.NativeFrameId, null, null, currentFrame.DriverFrameId);
                     }
 
-                    var downstreamRequest = GetCrossFrameRequest(response, targetFrameId, sourceFrameId);
+                    var downstreamRequest = GetCrossFrameRequest(response, targetFrameId, targetFrameDriverId);
 
                     // If building the request fails, the result is a parse error rather than the
                     // page's own error result.
@@ -172,7 +171,7 @@ namespace UiPath.WebAppDotNetHook
                         currentFrame = targetFrame;
                     }
 
-                    WebAppLogger.Info($"RequestRepeater will repeat the request in frameId={sourceFrameId}.");
+                    WebAppLogger.Info($"RequestRepeater will repeat the request in frameId={targetFrameDriverId}.");
 
                     // The return value is ignored. If serialization fails, inputJsonV holds
                     // whatever the call left there.
