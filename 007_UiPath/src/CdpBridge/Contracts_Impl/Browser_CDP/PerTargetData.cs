@@ -94,9 +94,8 @@ namespace UiPath.CdpBridge.Contracts_Impl.Browser_CDP
             this.AttachSessionEventHandlers(true);
 
             // Setup runs in the background so that the constructor never blocks on protocol round
-            // trips; callers that need a ready session must await FrameInitialized. Exceptions
-            // from GetFrameTree in SetupSession are not logged here and leave FrameInitialized
-            // pending.
+            // trips; callers that need a ready session must await FrameInitialized. A failed
+            // GetFrameTree in SetupSession counts as a null tree, so FrameInitialized completes.
             _ = Task.Run(
                 async () =>
                 {
@@ -452,7 +451,7 @@ namespace UiPath.CdpBridge.Contracts_Impl.Browser_CDP
             await this.Session.Runtime.RunIfWaitingForDebugger().ContinueWith_LogException();
 
             // Create the UiPathIsolatedContext for the root frame
-            var frameTree = await this.Session.Page.GetFrameTree();
+            var frameTree = await this.Session.Page.GetFrameTree().ReturnDefault_OnException();
 
             // A null tree skips the isolated world but still completes FrameInitialized, so
             // waiters are never left pending for that reason.
